@@ -1,0 +1,92 @@
+/*
+ * Wraps a library call that converts JSON, and reports a status and text through ConversionResult.
+ * An Exporter keeps its input from construction. Calling c4_conversion_start runs Convert in mode
+ * 0 and stores either the output or the error text, which the two properties then expose.
+ */
+using System;
+
+namespace Galbevex.C4.ExporterWrapper
+{
+    public class Exporter
+    {
+        private readonly string _in;
+        private string convertedOutput;
+
+        public static ConversionResult Convert(string inputJson, int arg1)
+        {
+            // The library is called before the mode is checked, so an exception it throws escapes
+            // even in echo mode 1 or in an invalid mode.
+            string s = Galbevex.C4.Exporter.Exporter.Convert(inputJson);
+            switch (arg1)
+            {
+                case 0:
+                    return new ConversionResult(StatusCode.Ok, s);
+                case 1:
+                    return new ConversionResult(StatusCode.Ok, inputJson + " test1");
+                default:
+                    return new ConversionResult(StatusCode.Error,"");
+            }
+        }
+
+        private string convertedResult = string.Empty;
+
+        public Exporter(string json)
+        {
+            _in = json;
+        }
+
+        public bool c4_conversion_start()
+        {
+            try
+            {
+                var result = Convert(_in,0);
+                if (result.StatusCode == StatusCode.Ok)
+                {
+                    convertedOutput = result.Result;
+                    return true;
+                }
+
+                convertedOutput = "Error during conversion";
+            }
+            catch (Exception e)
+            {
+                convertedOutput = e.ToString();
+            }
+
+            // Only failures reach this copy, so c4_conversion_result holds error text, while a
+            // successful start leaves it at its previous value, which starts out empty.
+            convertedResult = convertedOutput;
+                
+            return false;
+        }
+
+        public string c4_conversion_result => convertedResult;
+
+        /// <summary>
+        /// Converted Output
+        /// </summary>
+        public string c4_conversion_data => convertedOutput;
+    }
+
+    public struct ConversionResult
+    {
+        public ConversionResult(StatusCode statusCode, string result = "")
+        {
+            StatusCode = statusCode;
+            Result = result;
+        }
+
+        public StatusCode StatusCode { get;  }
+        public string Result { get; private set; }
+    }
+
+    public enum StatusCode
+    {
+        /// <summary>
+        /// A default ConversionResult carries this status, because it is the enum's zero value.
+        /// </summary>
+        Unknown = 0,
+        Ok,
+        Error
+    }
+}

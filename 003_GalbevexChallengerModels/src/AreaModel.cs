@@ -1,0 +1,9 @@
+namespace Galbevex.Challenger.Models
+{
+    /// <summary>
+    /// Area model instance
+    /// </summary>
+    public class AreaModel : DeviceModel
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Galbevex.Challenger.Models
+{
+    /// <summary>
+    /// Automation zone model instance
+    /// </summary>
+    public class AutomationZoneModel : DeviceModel
+    {
+    }
+}

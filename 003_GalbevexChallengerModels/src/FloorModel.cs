@@ -1,0 +1,9 @@
+namespace Galbevex.Challenger.Models
+{
+    /// <summary>
+    /// Floor model instance
+    /// </summary>
+    public class FloorModel : DeviceModel
+    {
+    }
+}

@@ -1,0 +1,25 @@
+/*
+ * Abstract base through which each derived model exposes a read-only string Id.
+ */
+namespace Galbevex.Challenger.Models
+{
+    public abstract class ModelBase
+    {
+        #region Properties
+
+        public string Id { get; }
+
+        #endregion
+
+        #region Constructors
+
+        /// <summary>
+        /// Protected, so only subclasses can construct it.
+        /// </summary>
+        protected ModelBase()
+        {
+        }
+
+        #endregion
+    }
+}

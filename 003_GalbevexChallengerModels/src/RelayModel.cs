@@ -1,0 +1,9 @@
+namespace Galbevex.Challenger.Models
+{
+    /// <summary>
+    /// Relay model instance
+    /// </summary>
+    public class RelayModel : DeviceModel
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace Galbevex.Challenger.Models.C4
+{
+    /// <inheritdoc />
+    /// <summary>
+    /// Class AlarmAccessLevelData.
+    /// </summary>
+    public class AlarmAccessLevelData : AccessLevelData
+    {
+    }
+}
