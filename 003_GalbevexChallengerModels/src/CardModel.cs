@@ -327,4 +327,36 @@ namespace Galbevex.Challenger.Models
             @".(?<byte0>[0-9]|[1-9][0-9]|1[0-9]{2}|2[0-4][0-9]|25[0-5])$"
         );
     }
+
+    public enum CardFormat
+    {
+        None = 0,
+        RawCardData = 1,
+
+        Galbevex27            = 2,
+        Wiegand26          = 3,
+        Hughes34           = 4,
+        HidCorporate1000   = 5,
+        Hid37              = 6,
+        K32                = 7,
+        C36                = 8,
+        IndalaAsc26        = 9,
+        IndalaAsc27        = 10,
+        Wiegand32          = 11,
+        Wiegand27          = 12,
+        Corporate1000_48   = 13,
+        HidIscs38          = 14,
+        Verex36            = 15,
+        Verex40            = 16,
+    }
+
+    /// <summary>
+    /// No explicit values, so Active is 0, Void 1 and Lost 2.
+    /// </summary>
+    public enum CardStatus
+    {
+        Active,
+        Void,
+        Lost,
+    }
 }

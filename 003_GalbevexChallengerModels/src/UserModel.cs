@@ -249,4 +249,18 @@ namespace Galbevex.Challenger.Models
         /// </value>
         public UserType UserType { get; set; }
     }
+
+    public enum UserStatus
+    {
+        Normal,
+        Void
+    }
+
+    public enum UserType
+    {
+        Normal = 0,
+        DualCustody = 1,
+        Guard = 2,
+        Visitor = 4
+    }
 }
