@@ -19,6 +19,7 @@ using Galbevex.Challenger.Models.CtPlus;
 using AccessGroupMapModel = Galbevex.Challenger.Models.AccessGroupMapModel;
 using AlarmGroupProperties = Galbevex.Challenger.Models.AlarmGroupProperties;
 using Timezone = Galbevex.Challenger.Models.CtPlus.TimeZone;
+using Holiday = Galbevex.Challenger.Models.Holiday;
 
 namespace Galbevex.Challenger.Converter.CtPlus
 {

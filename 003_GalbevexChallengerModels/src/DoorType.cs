@@ -7,6 +7,8 @@ namespace Galbevex.Challenger.Models
     {
         Door = 6,
         Lift = 9,
-        StandardLift = 64
+        StandardLift = 64,
+        LiftCar = Lift,
+        LiftStdLift = StandardLift
     }
 }

@@ -7,5 +7,7 @@ namespace Galbevex.Challenger.Models
     {
         Input = 0,
         Output = 1,
+        Fixed = Input,
+        Disable = Output,
     }
 }
