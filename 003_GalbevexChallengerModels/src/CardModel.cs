@@ -348,6 +348,13 @@ namespace Galbevex.Challenger.Models
         HidIscs38          = 14,
         Verex36            = 15,
         Verex40            = 16,
+
+        // Names the C4 converter uses for the same formats.
+        CardHid37          = Hid37,
+        Galbevex29         = Wiegand27,
+        Corporate48        = Corporate1000_48,
+        CardHidIscs38      = HidIscs38,
+        Corporate35        = HidCorporate1000,
     }
 
     /// <summary>
@@ -358,5 +365,10 @@ namespace Galbevex.Challenger.Models
         Active,
         Void,
         Lost,
+
+        // Names the C4 converter uses for the same statuses.
+        Enabled = Active,
+        Admitted = Active,
+        Disabled = Void,
     }
 }

@@ -24,6 +24,16 @@ namespace Galbevex.Challenger.Models
         Classic8Door,
 
         [Description("Extended with IP - 8 door")]
-        IpExtended8Door
+        IpExtended8Door,
+
+        // Access controller modes the C4 converter reads.
+        SingleDoorAccess,
+        TwoDoorAccess,
+        SingleLiftAccess,
+        Door2,
+        Door4,
+        Lifts8,
+        Lifts12,
+        Lifts8WithDoors4
     }
 }

@@ -253,7 +253,10 @@ namespace Galbevex.Challenger.Models
     public enum UserStatus
     {
         Normal,
-        Void
+        Void,
+
+        // The name the C4 converter uses for a void user.
+        Inactive = Void
     }
 
     public enum UserType
@@ -261,6 +264,10 @@ namespace Galbevex.Challenger.Models
         Normal = 0,
         DualCustody = 1,
         Guard = 2,
-        Visitor = 4
+        Visitor = 4,
+
+        // Names the C4 converter uses for the same types.
+        Dual_Authorisation = DualCustody,
+        Access_All = Guard
     }
 }

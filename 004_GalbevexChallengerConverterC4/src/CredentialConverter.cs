@@ -10,6 +10,8 @@ using Galbevex.Challenger.Converter.C4.Extensions;
 using Galbevex.Challenger.Converter.C4.Models;
 using Galbevex.Challenger.Models;
 using Galbevex.Challenger.Models.C4;
+using CredentialContainer = Galbevex.Challenger.Converter.C4.Models.CredentialContainer;
+using CredentialRepository = Galbevex.Challenger.Converter.C4.Models.CredentialRepository;
 
 namespace Galbevex.Challenger.Converter.C4
 {

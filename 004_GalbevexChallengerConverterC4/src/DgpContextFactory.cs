@@ -13,13 +13,13 @@ namespace Galbevex.Challenger.Converter.C4
     #region Directives
 
     using Extensions;
-    using Models;
-    using Models.Helpers;
+    using Galbevex.Challenger.Models;
+    using Galbevex.Challenger.Models.Helpers;
     using Newtonsoft.Json;
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using C4 = Models.C4;
+    using C4 = Galbevex.Challenger.Models.C4;
 
     #endregion Directives
 

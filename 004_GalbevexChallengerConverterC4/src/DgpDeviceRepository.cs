@@ -9,63 +9,63 @@ internal static class DgpDeviceRepository
     {
         [DgpType.Door2] = new()
         {
-            DeviceCategory = DeviceCategory.AccessPanel, DeviceTypeId = DeviceTypeId.DoorController.ToString()
+            DeviceCategory = DeviceCategory.DoorController, DeviceTypeId = DeviceTypeId.DoorController.ToString()
         },
         [DgpType.Door4] = new()
         {
-            DeviceCategory = DeviceCategory.AccessPanel, DeviceTypeId = DeviceTypeId.DoorController.ToString()
+            DeviceCategory = DeviceCategory.DoorController, DeviceTypeId = DeviceTypeId.DoorController.ToString()
         },
         [DgpType.Device8WithDoors] = new()
         {
-            DeviceCategory = DeviceCategory.AccessPanel, DeviceTypeId = DeviceTypeId.LiftController.ToString()
+            DeviceCategory = DeviceCategory.LiftController, DeviceTypeId = DeviceTypeId.LiftController.ToString()
         },
         [DgpType.NaccBoard] = new()
         {
-            DeviceCategory = DeviceCategory.AccessPanel, DeviceTypeId = DeviceTypeId.Nac.ToString()
+            DeviceCategory = DeviceCategory.Nac, DeviceTypeId = DeviceTypeId.Nac.ToString()
         },
         [DgpType.A3DXNetworkElement] = new()
         {
-            DeviceCategory = DeviceCategory.AccessPanel, DeviceTypeId = DeviceTypeId.Nac.ToString()
+            DeviceCategory = DeviceCategory.Nac, DeviceTypeId = DeviceTypeId.Nac.ToString()
         },
         [DgpType.ABDXNetworkElement] = new()
         {
-            DeviceCategory = DeviceCategory.AccessPanel, DeviceTypeId = DeviceTypeId.Nac.ToString()
+            DeviceCategory = DeviceCategory.Nac, DeviceTypeId = DeviceTypeId.Nac.ToString()
         },
         [DgpType.DualWiegandInterfacePanel] = new()
         {
-            DeviceCategory = DeviceCategory.Expander,
+            DeviceCategory = DeviceCategory.DualWiegandIfPanel,
             DeviceTypeId = DeviceTypeId.DualWiegandIfPanel.ToString()
         },
         [DgpType.NoDefinedModel] = new()
         {
-            DeviceCategory = DeviceCategory.Expander, DeviceTypeId = DeviceTypeId.NoModelProgrammed.ToString()
+            DeviceCategory = DeviceCategory.UnknownDgp, DeviceTypeId = DeviceTypeId.NoModelProgrammed.ToString()
         },
         [DgpType.A3BEUniversalController] = new()
         {
-            DeviceCategory = DeviceCategory.Expander, DeviceTypeId = DeviceTypeId.StandardDgpPanel.ToString()
+            DeviceCategory = DeviceCategory.StandardDgpPanel, DeviceTypeId = DeviceTypeId.StandardDgpPanel.ToString()
         },
         [DgpType.AEX] = new()
         {
-            DeviceCategory = DeviceCategory.Expander, DeviceTypeId = DeviceTypeId.StandardDgpPanel.ToString()
+            DeviceCategory = DeviceCategory.StandardDgpPanel, DeviceTypeId = DeviceTypeId.StandardDgpPanel.ToString()
         },
         [DgpType.ABIEIntegratedController] = new()
         {
-            DeviceCategory = DeviceCategory.Expander, DeviceTypeId = DeviceTypeId.StandardDgpPanel.ToString()
+            DeviceCategory = DeviceCategory.StandardDgpPanel, DeviceTypeId = DeviceTypeId.StandardDgpPanel.ToString()
         },
         [DgpType.ABIEUniversalController] = new()
         {
-            DeviceCategory = DeviceCategory.Expander, DeviceTypeId = DeviceTypeId.StandardDgpPanel.ToString()
+            DeviceCategory = DeviceCategory.StandardDgpPanel, DeviceTypeId = DeviceTypeId.StandardDgpPanel.ToString()
         }
     };
 
     internal static string GetCategory(DgpType dgpType)
     {
-        return DgpDeviceInfoRepo.TryGetValue(dgpType, out var deviceInfo) ? deviceInfo.DeviceCategory : DeviceCategory.Expander;
+        return DgpDeviceInfoRepo.TryGetValue(dgpType, out var deviceInfo) ? deviceInfo.DeviceCategory : DeviceCategory.StandardDgpPanel;
     }
 
     internal static string GetDeviceTypeId(DgpType dgpType)
     {
-        return DgpDeviceInfoRepo.TryGetValue(dgpType, out var v) ? v.DeviceTypeId : DeviceCategory.StandardDgpPanel;
+        return DgpDeviceInfoRepo.TryGetValue(dgpType, out var v) ? v.DeviceTypeId : DeviceTypeId.StandardDgpPanel.ToString();
     }
 
 }

@@ -1,6 +1,7 @@
 using Galbevex.Challenger.Converter.C4.Models;
 using Galbevex.Challenger.Models;
 using Galbevex.Challenger.Models.C4;
+using AccessLevelRepository = Galbevex.Challenger.Converter.C4.Models.AccessLevelRepository;
 
 namespace Galbevex.Challenger.Converter.C4;
 

@@ -2,6 +2,7 @@ using System.Collections;
 using Galbevex.Challenger.Converter.C4.Intermediate;
 using Galbevex.Challenger.Converter.C4.Models;
 using Galbevex.Challenger.Models.C4;
+using AccessLevelRepository = Galbevex.Challenger.Converter.C4.Models.AccessLevelRepository;
 
 namespace Galbevex.Challenger.Converter.C4;
 

@@ -33,7 +33,9 @@ namespace Galbevex.Challenger.Converter.C4.Export
 
         public static string ExportToString(ChallengerDb challengerDb)
         {
-            return JsonConvert.SerializeObject(challengerDb, Formatting.Indented);
+            // A card and its holder refer to each other, so the back reference is left out.
+            return JsonConvert.SerializeObject(challengerDb, Formatting.Indented,
+                new JsonSerializerSettings { ReferenceLoopHandling = ReferenceLoopHandling.Ignore });
         }
 
         public static string ExportToString(JsonDataContainer jsonDataContainer)

@@ -12,6 +12,8 @@ using System.Linq;
 using Galbevex.Challenger.Converter.C4.Models;
 using Galbevex.Challenger.Models;
 using Galbevex.Challenger.Models.C4;
+using AccessLevelContainer = Galbevex.Challenger.Converter.C4.Models.AccessLevelContainer;
+using AlarmGroupProperties = Galbevex.Challenger.Converter.C4.Models.AlarmGroupProperties;
 
 namespace Galbevex.Challenger.Converter.C4.Extensions
 {

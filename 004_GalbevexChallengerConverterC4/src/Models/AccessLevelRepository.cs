@@ -134,7 +134,7 @@ namespace Galbevex.Challenger.Converter.C4.Models
             return allCalendars;
         }
 
-        public static AccessLevelRepository Create(PanelContext panelContextIn, IPanelContext panelContextOut)
+        public static AccessLevelRepository Create(Galbevex.Challenger.Models.PanelContext panelContextIn, IPanelContext panelContextOut)
         {
             // The input's AlarmGroups go through GetValidAlarmGroups below, while every door and
             // floor group is converted.
