@@ -31,6 +31,8 @@ namespace Galbevex.Tests
             Assert.Contains("Main panel", names);
             Assert.Contains("Front door", names);
             Assert.Contains("Front door - Reader 1", names);
+            var bus = c4.Devices.Single(d => d.CategoryId == "BusController");
+            Assert.Equal("TimeZoneName.WestPacificStandardTime", bus.Properties["TimeZone"]);
             var level = Assert.Single(c4.AccessLevels);
             Assert.StartsWith("Staff doors", (string)level.Properties["Name"]);
             Assert.Equal(ann.Id, Assert.Single(level.PersonIds));
