@@ -8,8 +8,9 @@ namespace Galbevex.Tests
 {
     public class CtPlusConverterTests
     {
-        internal static StreamReader Sample() =>
-            new StreamReader(Path.Combine(AppContext.BaseDirectory, "sample-export.json"));
+        internal static readonly string SamplePath = Path.Combine(AppContext.BaseDirectory, "sample-export.json");
+
+        internal static StreamReader Sample() => new StreamReader(SamplePath);
 
         [Fact]
         public void ImportReadsEverySectionOfTheExport()

@@ -10,7 +10,7 @@ namespace Galbevex.Tests
 {
     public class ExporterTests
     {
-        private static readonly string SamplePath = Path.Combine(System.AppContext.BaseDirectory, "sample-export.json");
+        private static readonly string SamplePath = CtPlusConverterTests.SamplePath;
 
         private static void AssertSampleC4(string c4Json)
         {
