@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Galbevex.Challenger.Converter.C4;
@@ -55,6 +56,25 @@ namespace Galbevex.Tests
         }
 
         [Fact]
+        public void ExportBuildsTheTreeWhenTheNetworkLeavesOutItsLists()
+        {
+            var db = SampleDb();
+            var network = db.SystemModel.Panels[0].Devices;
+            network.Outputs = null;
+            network.Areas = null;
+            network.AreaGroups = null;
+            network.Inputs = new List<InputModel>
+            {
+                new() { Address = 1, Name = "Hall PIR", AreaNumber = 1, AreaType = (short)InputModeType.AreaGroup }
+            };
+
+            Assert.Contains("Hall PIR", Converter.Export(db).Devices.Select(d => d.Properties["Name"]));
+
+            network.Inputs = null;
+            Assert.Contains("Main panel", Converter.Export(db).Devices.Select(d => d.Properties["Name"]));
+        }
+
+        [Fact]
         public void ExportToolWritesIndentedAndCompactJson()
         {
             var c4 = Converter.Export(SampleDb());
@@ -71,6 +91,11 @@ namespace Galbevex.Tests
             Assert.Equal(indented, File.ReadAllText(Path.Combine(folder, "c4.json")));
             Assert.Contains("\"Sample site\"", ExportTool.ExportToString(SampleDb()));
             Directory.Delete(folder, true);
+
+            var bareName = Path.GetRandomFileName();
+            ExportTool.ExportData(compact, bareName);
+            Assert.Equal(compact, File.ReadAllText(bareName));
+            File.Delete(bareName);
         }
 
         [Fact]

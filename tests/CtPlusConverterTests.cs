@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using Galbevex.Challenger.Converter.CtPlus;
+using Galbevex.Challenger.Models.CtPlus;
 using Xunit;
 
 namespace Galbevex.Tests
@@ -26,6 +27,28 @@ namespace Galbevex.Tests
             Assert.Equal(2, db.Users.Count);
             Assert.Equal(130, Assert.Single(db.Users[0].DoorGroups).DoorGroupUnit);
             Assert.Equal(new int?[] { 1, 2 }, db.Cards.Select(c => c.UserId));
+        }
+
+        [Fact]
+        public void ImportReadsTheAlarmGroupTextWord()
+        {
+            var json = File.ReadAllText(SamplePath).Replace("\"alarm groups\": []",
+                "\"alarm groups\": [ [ { \"tc_alarmgroup\": { \"almgrpno\": 1, \"textword\": 7 } } ] ]");
+
+            var config = Assert.Single(Import.FromCtSystem(new StringReader(json)).DeviceConfigurations);
+
+            Assert.Equal(7, Assert.Single(config.AlarmGroups).Properties.TextWord);
+        }
+
+        [Fact]
+        public void UserFactoryUsersTakeFloorGroupsAndDoorGroupAccess()
+        {
+            var user = UserFactory.Create("Ann", "Smith");
+
+            user.FloorGroups.Add(new User.FloorGroup2 { FloorGroupNumber = 1 });
+            user.DoorGroupAccessMap.AccessType = 4;
+
+            Assert.Single(user.FloorGroups);
         }
 
         [Fact]

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using Galbevex.C4.ExporterWrapper;
@@ -33,9 +34,13 @@ namespace Galbevex.Tests
         }
 
         [Fact]
-        public void ExporterGivesExceptionTextForInputThatIsNotAJsonObject()
+        public void ExportersReportInputThatIsNotAJsonObjectAsAFailure()
         {
-            Assert.Contains("InvalidCastException", C4Exporter.Convert("[1, 2]"));
+            Assert.Throws<InvalidCastException>(() => C4Exporter.Convert("[1, 2]"));
+            var exporter = new C4Exporter("[1, 2]");
+            Assert.False(exporter.c4_conversion_start());
+            Assert.Contains("InvalidCastException", exporter.c4_conversion_data);
+            Assert.False(new WrapperExporter("[1, 2]").c4_conversion_start());
         }
 
         [Fact]

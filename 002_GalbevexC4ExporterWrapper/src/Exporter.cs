@@ -43,6 +43,7 @@ namespace Galbevex.C4.ExporterWrapper
                 if (result.StatusCode == StatusCode.Ok)
                 {
                     convertedOutput = result.Result;
+                    convertedResult = convertedOutput;
                     return true;
                 }
 
@@ -53,8 +54,7 @@ namespace Galbevex.C4.ExporterWrapper
                 convertedOutput = e.ToString();
             }
 
-            // Only failures reach this copy, so c4_conversion_result holds error text, while a
-            // successful start leaves it at its previous value, which starts out empty.
+            // A failure leaves its error text in c4_conversion_result, as a success leaves its output.
             convertedResult = convertedOutput;
                 
             return false;

@@ -49,7 +49,7 @@ namespace Galbevex.Challenger.Models
             { 
                 // D3 pads the address to three digits, so a RelayModel at address 7 named Exit
                 // shows as "RelayModel: 007-Exit"; GetType gives the runtime subclass name.
-                return string.Format(string.Format("{0}: {1:D3}-{2}", this.GetType().Name, this.Address, this.Name)); 
+                return string.Format("{0}: {1:D3}-{2}", this.GetType().Name, this.Address, this.Name); 
             }
         }
     }

@@ -14,10 +14,11 @@ namespace Galbevex.Challenger.Models
         #region Constructors
 
         /// <summary>
-        /// Protected, so only subclasses can construct it.
+        /// Protected, so only subclasses can construct it, each passing the Id it exposes.
         /// </summary>
-        protected ModelBase()
+        protected ModelBase(string id = null)
         {
+            Id = id;
         }
 
         #endregion

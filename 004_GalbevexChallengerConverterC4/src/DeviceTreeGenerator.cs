@@ -22,7 +22,7 @@ namespace Galbevex.Challenger.Converter.C4
             DeviceTreeContainer tree = deviceTreeVersion switch
             {
                 DeviceTreeVersion.Version2 => DeviceTreeV2.GenerateTree(deviceNetwork),
-                _ => new DeviceTreeContainer(),
+                _ => new DeviceTreeContainer { Devices = new List<DeviceData>() },
             };
 
             return tree.PostProcess();

@@ -269,7 +269,7 @@ namespace Galbevex.Challenger.Converter.C4
 			// parent.
 			var dgpDictionary = dgpDevices.Select(x => x)
 				.ToDictionary(x => x.Key, x => x.Value.DgpDevice);
-			foreach (var relayDevice in CreateOutputs(deviceNetwork))
+			foreach (var relayDevice in CreateOutputs(deviceNetwork) ?? new List<DeviceData>())
 			{
 				// HardwareAddress is unboxed as int and then narrowed to ushort for the parent
 				// calculation. When no DGP exists at the computed address, the output goes under
@@ -287,7 +287,7 @@ namespace Galbevex.Challenger.Converter.C4
 				devices.Add(relayDevice);
 			}
 
-			var inputs = CreateInputs(deviceNetwork);
+			var inputs = CreateInputs(deviceNetwork) ?? new List<DeviceData>();
 			foreach (var inputDevice in inputs)
 			{
 				// Inputs follow the same placement rule as outputs, but use the input-specific
@@ -307,11 +307,11 @@ namespace Galbevex.Challenger.Converter.C4
 
 			// Cameras are derived from input types rather than from a camera list, and they sit
 			// directly under the panel.
-			var filmCameras = CreateFilmCameras(deviceNetwork);
+			var filmCameras = CreateFilmCameras(deviceNetwork) ?? new List<DeviceData>();
 			panel.LinkChildren(filmCameras);
 			devices.AddRange(filmCameras);
 
-			var cameraAreas = GetAreas(deviceNetwork);
+			var cameraAreas = GetAreas(deviceNetwork) ?? new List<DeviceData>();
 			panel.LinkChildren(cameraAreas);
 			devices.AddRange(cameraAreas);
 
@@ -321,12 +321,12 @@ namespace Galbevex.Challenger.Converter.C4
 
 			// Maps each area-group address to the area numbers it holds; each inner sequence is
 			// lazy and is enumerated when the group is used.
-			var areaGroupDictionary = deviceNetwork.AreaGroups?
+			var areaGroupDictionary = (deviceNetwork.AreaGroups ?? new List<AreaGroupModel>())
 				.Select(a => new { AreaGroup = a.Address, a.Areas })
 				.ToDictionary(a => a.AreaGroup, a => a.Areas.Select(x => x.AreaNumber));
 
 			// Map local input zones and area groups
-			foreach (var z in inputs?.Join(deviceNetwork.Inputs,
+			foreach (var z in inputs?.Join(deviceNetwork.Inputs ?? new List<InputModel>(),
 				i => i.Properties["HardwareAddress"],
 				i => (object) i.Address,
 				(d, i) => new

@@ -10,7 +10,7 @@ namespace Galbevex.Challenger.Models.CtPlus
     {
         public static User Create()
         {
-            // FloorGroups, DoorGroupAccessMap and Blob are not created and stay null.
+            // Blob is not created and stays null.
             return new User
             {
                 Id = new UserId(),
@@ -18,6 +18,8 @@ namespace Galbevex.Challenger.Models.CtPlus
                 AlarmGroups = new List<User.AlarmGroup2>(),
                 AlarmGroupAccessMap = new UserAccessMap(),
                 DoorGroups = new List<User.DoorGroup2>(),
+                DoorGroupAccessMap = new UserAccessMap(),
+                FloorGroups = new List<User.FloorGroup2>(),
                 FloorGroupAccessMap = new UserAccessMap()
             };
         }

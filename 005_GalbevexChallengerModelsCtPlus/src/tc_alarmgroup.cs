@@ -154,9 +154,9 @@ namespace Galbevex.Challenger.Models.CtPlus
         [JsonProperty("systemflag")]
         public bool SystemFlag { get; set; }
         /// <summary>
-        /// TextWord is filled from the key v, whereas AreaProperties.TextWord reads textword.
+        /// TextWord is filled from the key textword, as AreaProperties.TextWord is.
         /// </summary>
-        [JsonProperty("v")]
+        [JsonProperty("textword")]
         public int? TextWord { get; set; }
         [JsonProperty("timezone")]
         public int? Timezone { get; set; }

@@ -32,11 +32,11 @@ namespace Galbevex.C4.Exporter
                     return Convert(textReader);
                 }
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                // A failure comes back as the exception text, in the same return value that
-                // carries converted output.
-                return e.ToString();
+                // A failure is thrown on to the caller, so the return value only ever carries
+                // converted output.
+                throw;
             }
         }
 
@@ -62,13 +62,14 @@ namespace Galbevex.C4.Exporter
         }
         /// <summary>
         /// Runs the static conversion on the stored input and keeps its output, or exception text,
-        /// in convertedOutput.
+        /// in convertedOutput and convertedResult.
         /// </summary>
         public bool c4_conversion_start()
         {
             try
             {
                 convertedOutput = Convert(_in);
+                convertedResult = convertedOutput;
                 return true;
             }
             catch (Exception e)

@@ -31,7 +31,7 @@ namespace Galbevex.Challenger.Models.Builders
             _alarmGroupModel.AlarmProperties = new AlarmGroupProperties();
         }
 
-        public AlarmGroupBuilder(string name, int address)
+        public AlarmGroupBuilder(string name, int address) : this()
         {
             // A null name throws here, unlike Name(), which silently ignores null or blank input.
             _alarmGroupModel.Name = name ?? throw new ArgumentNullException(nameof(name));

@@ -48,12 +48,13 @@ namespace Galbevex.Challenger.Converter.C4.Export
         }
 
         /// <summary>
-        /// Creates the target folder first when it does not exist, then writes the text unchanged.
+        /// Creates the target folder first when the name has one and it does not exist, then writes
+        /// the text unchanged.
         /// </summary>
         public static void ExportData(string fileAsString, string filename)
         {
             var folder = Path.GetDirectoryName(filename);
-            if (!Directory.Exists(folder))
+            if (!string.IsNullOrEmpty(folder) && !Directory.Exists(folder))
             {
                 Directory.CreateDirectory(folder);
             }

@@ -70,11 +70,8 @@ namespace Galbevex.Challenger.Converter.C4.Extensions
         }
 
         /// <summary>
-        /// Conditional("DEBUG") removes calls to this method from builds without DEBUG defined. In
-        /// those builds Code receives PinCode unchanged, and only DEBUG builds store the decrypted
-        /// value.
+        /// Every build stores the decrypted value as the PIN credential's Code.
         /// </summary>
-        [System.Diagnostics.Conditional("DEBUG")]
         internal static void DecryptPin(ref string pin)
         {
             pin = Crypto.Instance.Decrypt(pin);

@@ -45,7 +45,7 @@ internal class AccessGroupContainer : AccessLevelContainer
     protected string GenerateName(int index, UserKey userKey) =>
         userKey.Privilege
             ? $"{Name} - ({userKey.UserAccessType},Privileged) {index:D2}"
-            : $"{Name} - ({userKey.UserAccessType}) {index:D2} ";
+            : $"{Name} - ({userKey.UserAccessType}) {index:D2}";
 
     private Dictionary<string, object> GenerateProperties(int index, UserKey userKey)
     {

@@ -96,7 +96,7 @@ namespace Galbevex.Challenger.Converter.C4.Models
         {
             return userKey.Privilege
                 ? $"{Name} - ({userKey.UserAccessType},Privileged) {index:D2}"
-                : $"{Name} - ({userKey.UserAccessType}) {index:D2} ";
+                : $"{Name} - ({userKey.UserAccessType}) {index:D2}";
         }
         
 

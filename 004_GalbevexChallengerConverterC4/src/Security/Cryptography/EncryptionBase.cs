@@ -94,7 +94,7 @@ public abstract class EncryptionBase : IEncryption
             throw new ArgumentOutOfRangeException(nameof(count));
         if (offset + count > cipherText.Length)
             throw new ArgumentOutOfRangeException(nameof(count), "Cryptography_TransformBeyondEndOfBuffer");
-        return DecryptDataRaw(cipherText, 0, cipherText.Length, key, iv);
+        return DecryptDataRaw(cipherText, offset, count, key, iv);
     }
 
     /// <summary>
@@ -119,7 +119,7 @@ public abstract class EncryptionBase : IEncryption
         {
             using (var cryptoStream = new CryptoStream(memoryStream, ictrans, CryptoStreamMode.Write))
             {
-                cryptoStream.Write(plainText, 0, plainText.Length);
+                cryptoStream.Write(plainText, offset, count);
             }
 
             encryptBytes = memoryStream.ToArray();
@@ -150,7 +150,7 @@ public abstract class EncryptionBase : IEncryption
         {
             using (var cryptoStream = new CryptoStream(memoryStream, ictrans, CryptoStreamMode.Write))
             {
-                cryptoStream.Write(plainText, 0, plainText.Length);
+                cryptoStream.Write(plainText, offset, count);
             }
 
             encryptBytes = memoryStream.ToArray();
