@@ -9,18 +9,18 @@ namespace Galbevex.C4.ExporterWrapper
 {
     public class Exporter
     {
-        private readonly string _in;
+        private readonly string _inputJson;
         private string convertedOutput;
 
-        public static ConversionResult Convert(string inputJson, int arg1)
+        public static ConversionResult Convert(string inputJson, int mode)
         {
             // The library is called before the mode is checked, so an exception it throws escapes
             // even in echo mode 1 or in an invalid mode.
-            string s = Galbevex.C4.Exporter.Exporter.Convert(inputJson);
-            switch (arg1)
+            string convertedJson = Galbevex.C4.Exporter.Exporter.Convert(inputJson);
+            switch (mode)
             {
                 case 0:
-                    return new ConversionResult(StatusCode.Ok, s);
+                    return new ConversionResult(StatusCode.Ok, convertedJson);
                 case 1:
                     return new ConversionResult(StatusCode.Ok, inputJson + " test1");
                 default:
@@ -32,14 +32,14 @@ namespace Galbevex.C4.ExporterWrapper
 
         public Exporter(string json)
         {
-            _in = json;
+            _inputJson = json;
         }
 
         public bool c4_conversion_start()
         {
             try
             {
-                var result = Convert(_in,0);
+                var result = Convert(_inputJson,0);
                 if (result.StatusCode == StatusCode.Ok)
                 {
                     convertedOutput = result.Result;
