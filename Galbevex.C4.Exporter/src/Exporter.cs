@@ -14,7 +14,7 @@ namespace Galbevex.C4.Exporter
 {
     public class Exporter
     {
-        private readonly string _in;
+        private readonly string _inputJson;
         private string convertedOutput;
         public static string Convert(string jsonString)
         {
@@ -58,7 +58,7 @@ namespace Galbevex.C4.Exporter
         private string convertedResult = string.Empty;
         public Exporter(string json)
         {
-            _in = json;
+            _inputJson = json;
         }
         /// <summary>
         /// Runs the static conversion on the stored input and keeps its output, or exception text,
@@ -68,7 +68,7 @@ namespace Galbevex.C4.Exporter
         {
             try
             {
-                convertedOutput = Convert(_in);
+                convertedOutput = Convert(_inputJson);
                 convertedResult = convertedOutput;
                 return true;
             }
