@@ -16,7 +16,6 @@ using Galbevex.Challenger.Models.CtPlus.Extensions;
 namespace Galbevex.Challenger.Converter.CtPlus.Helpers
 {
     using CtPlus = Galbevex.Challenger.Models.CtPlus;
-    using P1 = Galbevex.Challenger.Models;
 
     internal class AccessPointTransformer
     {
@@ -178,12 +177,12 @@ namespace Galbevex.Challenger.Converter.CtPlus.Helpers
                 : _deviceConfig.Doors.Where(IsDoor);
         }
 
-        private bool IsDoor(Door f)
+        private bool IsDoor(Door door)
         {
             // A door with a null DoorType fails both this test and IsLift, so it appears in
             // neither doors nor lifts.
-            return f.Properties.DoorType.HasValue
-                && f.Properties.DoorType.Value == (int)DoorType.Door;
+            return door.Properties.DoorType.HasValue
+                && door.Properties.DoorType.Value == (int)DoorType.Door;
         }
 
         private IEnumerable<CtPlus.Door> GetLiftDoors()
@@ -193,11 +192,11 @@ namespace Galbevex.Challenger.Converter.CtPlus.Helpers
                 : _deviceConfig.Doors.Where(IsLift);
         }
 
-        private bool IsLift(Door f)
+        private bool IsLift(Door door)
         {
-            return f.Properties.DoorType.HasValue
-                && (f.Properties.DoorType.Value == (int)DoorType.LiftCar
-                    || f.Properties.DoorType.Value == (int)DoorType.LiftStdLift);
+            return door.Properties.DoorType.HasValue
+                && (door.Properties.DoorType.Value == (int)DoorType.LiftCar
+                    || door.Properties.DoorType.Value == (int)DoorType.LiftStdLift);
         }
 
         private IEnumerable<CtPlus.Lift> GetLifts()
@@ -271,12 +270,12 @@ namespace Galbevex.Challenger.Converter.CtPlus.Helpers
             return areas ?? new List<AreaModel>();
         }
 
-        private AreaModel CreateArea(CtPlus.Area dgp)
+        private AreaModel CreateArea(CtPlus.Area area)
         {
             return new AreaModel
             {
-                Address = dgp.Properties.AreaNumber,
-                Name = dgp.BaseDevice.DeviceDescription
+                Address = area.Properties.AreaNumber,
+                Name = area.BaseDevice.DeviceDescription
             };
         }
 
@@ -291,7 +290,7 @@ namespace Galbevex.Challenger.Converter.CtPlus.Helpers
         internal static IList<FloorMapping> CreateInputMappings(DoorType doorType, CtPlus.Lift lift, CtPlus.StandardLift standardLift)
             => doorType == DoorType.LiftCar
              ? lift?.LiftFloorMappings
-                   ?.Where(f => (int?)f.maptype == 0).Select(l => new FloorMapping
+                   ?.Where(f => f.maptype == 0).Select(l => new FloorMapping
                     {
                         Floor = l.FloorNo,
                         Type = FloorMappingType.Fixed,
@@ -310,7 +309,7 @@ namespace Galbevex.Challenger.Converter.CtPlus.Helpers
             {
                 case DoorType.LiftCar:
                     return lift?.LiftFloorMappings
-                        ?.Where(f => (int?)f.maptype == 1).Select(l => new FloorMapping
+                        ?.Where(f => f.maptype == 1).Select(l => new FloorMapping
                         {
                             Floor = l.FloorNo,
                             Type = FloorMappingType.Disable,

@@ -56,9 +56,7 @@ namespace Galbevex.Challenger.Converter.CtPlus
                 // ReadFrom returns the first complete token; the cast throws InvalidCastException
                 // when that token is an array or a primitive, so the document root must be a JSON
                 // object.
-                var o = (JObject) JToken.ReadFrom(jsonReader);
-
-                return o;
+                return (JObject) JToken.ReadFrom(jsonReader);
             }
             catch (Exception )
             {
@@ -115,91 +113,91 @@ namespace Galbevex.Challenger.Converter.CtPlus
                 // For an object element, First is its first property, and only that property is
                 // read: a second key in the same object is ignored. An element whose first child
                 // is not a property, such as a nested array, is skipped.
-                if (deviceData.First is not JProperty bulletin)
+                if (deviceData.First is not JProperty section)
                     continue;
                 // The property name picks the section parser, and the value is cast to JArray,
                 // which throws InvalidCastException if the section is not an array. An unknown
                 // name leaves its section at the DeviceConfiguration default, and a repeated name
                 // lets the later section overwrite the earlier one.
-                switch (bulletin.Name)
+                switch (section.Name)
                 {
                     case "areas":
-                        deviceConfiguration.Areas = ParseAreas((JArray)bulletin.Value);
+                        deviceConfiguration.Areas = ParseAreas((JArray)section.Value);
                         break;
                     case "inputs":
-                        deviceConfiguration.Inputs = ParseInputs((JArray)bulletin.Value);
+                        deviceConfiguration.Inputs = ParseInputs((JArray)section.Value);
                         break;
                     case "rases":
-                        deviceConfiguration.Rases = ParseRases((JArray)bulletin.Value);
+                        deviceConfiguration.Rases = ParseRases((JArray)section.Value);
                         break;
                     case "dgps":
-                        deviceConfiguration.Dgps = ParseDgps((JArray)bulletin.Value);
+                        deviceConfiguration.Dgps = ParseDgps((JArray)section.Value);
                         break;
                     case "relays":
-                        deviceConfiguration.Relays = ParseRelays((JArray)bulletin.Value);
+                        deviceConfiguration.Relays = ParseRelays((JArray)section.Value);
                         break;
                     case "macros":
-                        deviceConfiguration.Macros = ParseMacros((JArray)bulletin.Value);
+                        deviceConfiguration.Macros = ParseMacros((JArray)section.Value);
                         break;
                     case "doors":
-                        deviceConfiguration.Doors = ParseDoors((JArray)bulletin.Value);
+                        deviceConfiguration.Doors = ParseDoors((JArray)section.Value);
                         break;
                     case "floors":
-                        deviceConfiguration.Floors = ParseFloors((JArray)bulletin.Value);
+                        deviceConfiguration.Floors = ParseFloors((JArray)section.Value);
                         break;
                     case "lifts":
-                        deviceConfiguration.Lifts = ParseLifts((JArray)bulletin.Value);
+                        deviceConfiguration.Lifts = ParseLifts((JArray)section.Value);
                         break;
                     case "lift floors":
-                        deviceConfiguration.LiftFloors = ParseLiftFloors((JArray) bulletin.Value);
+                        deviceConfiguration.LiftFloors = ParseLiftFloors((JArray) section.Value);
                         break;
                     case "area groups":
-                        deviceConfiguration.AreaGroups = ParseAreaGroups((JArray)bulletin.Value);
+                        deviceConfiguration.AreaGroups = ParseAreaGroups((JArray)section.Value);
                         break;
                     case "door groups":
-                        deviceConfiguration.DoorGroups = ParseDoorGroups((JArray)bulletin.Value);
+                        deviceConfiguration.DoorGroups = ParseDoorGroups((JArray)section.Value);
                         break;
                     case "floor groups":
-                        deviceConfiguration.FloorGroups = ParseFloorGroups((JArray)bulletin.Value);
+                        deviceConfiguration.FloorGroups = ParseFloorGroups((JArray)section.Value);
                         break;
                     case "alarm groups":
-                        deviceConfiguration.AlarmGroups = ParseAlarmGroups((JArray)bulletin.Value);
+                        deviceConfiguration.AlarmGroups = ParseAlarmGroups((JArray)section.Value);
                         break;
                     case "panel time zones":
-                        deviceConfiguration.Timezones = ParseTimeZones((JArray)bulletin.Value);
+                        deviceConfiguration.Timezones = ParseTimeZones((JArray)section.Value);
                         break;
                     case "panel":
-                        deviceConfiguration.Panel = ParsePanel((JArray)bulletin.Value);
+                        deviceConfiguration.Panel = ParsePanel((JArray)section.Value);
                         break;
                     case "holidays":
-                        deviceConfiguration.Holidays = ParseHolidays((JArray) bulletin.Value);
+                        deviceConfiguration.Holidays = ParseHolidays((JArray) section.Value);
                         break;
                     case "holiday types":
-                        deviceConfiguration.HolidayTypes = ParseHolidayTypes((JArray) bulletin.Value);
+                        deviceConfiguration.HolidayTypes = ParseHolidayTypes((JArray) section.Value);
                         break;
                     case "standard lifts":
-                        deviceConfiguration.StandardLifts= ParseStandardLifts((JArray) bulletin.Value);
+                        deviceConfiguration.StandardLifts= ParseStandardLifts((JArray) section.Value);
                         break;
                     case "comm devices":
-                        deviceConfiguration.CommDevices= ParseCommDevices((JArray) bulletin.Value);
+                        deviceConfiguration.CommDevices= ParseCommDevices((JArray) section.Value);
                         break;
                     case "comm paths":
-                        deviceConfiguration.CommPaths= ParseCommPath((JArray) bulletin.Value);
+                        deviceConfiguration.CommPaths= ParseCommPaths((JArray) section.Value);
                         break;
                     case "text words":
-                        deviceConfiguration.TextWords= ParseTextWords((JArray) bulletin.Value);
+                        deviceConfiguration.TextWords= ParseTextWords((JArray) section.Value);
                         break;
                     case "area links":
-                        deviceConfiguration.AreaLinks= ParseAreaLinks((JArray) bulletin.Value);
+                        deviceConfiguration.AreaLinks= ParseAreaLinks((JArray) section.Value);
                         break;
                     case "user categories":
-                        deviceConfiguration.UserCategories= ParseUserCategories((JArray) bulletin.Value);
+                        deviceConfiguration.UserCategories= ParseUserCategories((JArray) section.Value);
                         break;
                     case "azones":
-                        deviceConfiguration.AutomationZones= ParseAutomationZones((JArray) bulletin.Value);
+                        deviceConfiguration.AutomationZones= ParseAutomationZones((JArray) section.Value);
                         break;
                     case "nac regions":
-                        deviceConfiguration.NacRegions= ParseNacRegions((JArray) bulletin.Value);
+                        deviceConfiguration.NacRegions= ParseNacRegions((JArray) section.Value);
                         break;
 
                 }
@@ -226,45 +224,45 @@ namespace Galbevex.Challenger.Converter.CtPlus
                 // replaced by its first property; if the record is itself an object, its children
                 // are already properties and pass through. Tokens that are neither, such as a
                 // nested array, are filtered out by OfType.
-                var jPropertys = userData.Select(x => x.Type == JTokenType.Object ? x.First : x).OfType<JProperty>();
-                foreach (var x in jPropertys)
+                var userProperties = userData.Select(x => x.Type == JTokenType.Object ? x.First : x).OfType<JProperty>();
+                foreach (var property in userProperties)
                 {
 
-                    switch (x.Name)
+                    switch (property.Name)
                     {
                         case "tc_user":
-                            user.Properties = JsonConvert.DeserializeObject<UserProperties>(x.Value.ToString());
+                            user.Properties = JsonConvert.DeserializeObject<UserProperties>(property.Value.ToString());
                             break;
                         case "tc_user_no":
-                            user.Id = JsonConvert.DeserializeObject<UserId>(x.Value.ToString());
+                            user.Id = JsonConvert.DeserializeObject<UserId>(property.Value.ToString());
                             break;
                         case "tc_alarmgroup":
-                            user.AlarmGroups.Add(JsonConvert.DeserializeObject<User.AlarmGroup2>(x.Value.ToString()));
+                            user.AlarmGroups.Add(JsonConvert.DeserializeObject<User.AlarmGroup2>(property.Value.ToString()));
                             break;
                         case "tc_doorgroup":
-                            user.DoorGroups.Add(JsonConvert.DeserializeObject<User.DoorGroup2>(x.Value.ToString()));
+                            user.DoorGroups.Add(JsonConvert.DeserializeObject<User.DoorGroup2>(property.Value.ToString()));
                             break;
                         case "tc_floorgroup":
-                            user.FloorGroups.Add(JsonConvert.DeserializeObject<User.FloorGroup2>(x.Value.ToString()));
+                            user.FloorGroups.Add(JsonConvert.DeserializeObject<User.FloorGroup2>(property.Value.ToString()));
                             break;
                         case "tc_blobdata":
-                            user.Blob = JsonConvert.DeserializeObject<User.BlobData>(x.Value.ToString());
+                            user.Blob = JsonConvert.DeserializeObject<User.BlobData>(property.Value.ToString());
                             break;
                         case "tc_useraccessmap":
                             // The same record is read twice: first its "accesstype" field picks
                             // the target slot, then the whole record is deserialised into a
                             // UserAccessMap. For example, accesstype 4 sets DoorGroupAccessMap,
                             // and a second map with accesstype 4 replaces the first.
-                            switch (x.Value["accesstype"].ToObject<AccessType>())
+                            switch (property.Value["accesstype"].ToObject<AccessType>())
                             {
                                 case AccessType.AlarmGroup:
-                                    user.AlarmGroupAccessMap = JsonConvert.DeserializeObject<UserAccessMap>(x.Value.ToString());
+                                    user.AlarmGroupAccessMap = JsonConvert.DeserializeObject<UserAccessMap>(property.Value.ToString());
                                     break;
                                 case AccessType.DoorGroup:
-                                    user.DoorGroupAccessMap = JsonConvert.DeserializeObject<UserAccessMap>(x.Value.ToString());
+                                    user.DoorGroupAccessMap = JsonConvert.DeserializeObject<UserAccessMap>(property.Value.ToString());
                                     break;
                                 case AccessType.FloorGroup:
-                                    user.FloorGroupAccessMap = JsonConvert.DeserializeObject<UserAccessMap>(x.Value.ToString());
+                                    user.FloorGroupAccessMap = JsonConvert.DeserializeObject<UserAccessMap>(property.Value.ToString());
                                     break;
                             }
                             break;
@@ -281,11 +279,10 @@ namespace Galbevex.Challenger.Converter.CtPlus
             // one Card, whatever its name, so a record holding two properties yields two cards.
             // Property order within and across records is kept, and the card count equals the
             // total number of properties found.
-            var cards = allCardData
+            return allCardData
                 .SelectMany(cardData => cardData.Select(x => x.Type == JTokenType.Object ? x.First : x).OfType<JProperty>(),
                     (cardData, cardProperty) => JsonConvert.DeserializeObject<Card>(cardProperty.Value.ToString()))
                 .ToList();
-            return cards;
         }
         static IList<Department> ParseDepartments(JArray allDepartmentData)
         {
@@ -293,12 +290,11 @@ namespace Galbevex.Challenger.Converter.CtPlus
             // must be an object with a "tc_department" key, or the entry is silently dropped.
             // First() needs each kept array to have at least one child, because it throws on an
             // empty sequence.
-            var departments = allDepartmentData.Where(d => d.Type == JTokenType.Array).Select(x=>x.First())
+            return allDepartmentData.Where(d => d.Type == JTokenType.Array).Select(x=>x.First())
                 .Where(x=>x.Type==JTokenType.Object).Cast<JObject>().Where(x => x.ContainsKey("tc_department"))
                 .Select(x => x.GetValue("tc_department"))
                 .Select(x => JsonConvert.DeserializeObject<Department>(x.ToString()))
                 .ToList();
-            return departments;
         }
 
 
@@ -405,13 +401,13 @@ namespace Galbevex.Challenger.Converter.CtPlus
                             .Select(x => x.GetValue("tc_doorreader"))
                             .Select(x => JsonConvert.DeserializeObject<DoorReaderProperties>(x.ToString()));
 
-                        var ctBaseDevicesReader = readerSettings.OfType<JObject>().Where(x => x.ContainsKey("tc_basedevice"))
+                        var ctReaderBaseDevices = readerSettings.OfType<JObject>().Where(x => x.ContainsKey("tc_basedevice"))
                             .Select(x => x.GetValue("tc_basedevice"))
                             .Select(x => JsonConvert.DeserializeObject<BaseDevice>(x.ToString()));
                 
                         // If a door record has more than one non-empty reader array, each one
                         // replaces Readers, so only the last array's readers remain.
-                        door.Readers = ctDoorReaders.Join(ctBaseDevicesReader, dr=> dr.ReaderUnit, drb=>drb.DeviceUnit,
+                        door.Readers = ctDoorReaders.Join(ctReaderBaseDevices, dr=> dr.ReaderUnit, drb=>drb.DeviceUnit,
                             (p,b) => new DoorReader
                             {
                                 Properties = p,
@@ -527,8 +523,8 @@ namespace Galbevex.Challenger.Converter.CtPlus
                             // The mapping type is read from the first element alone, which must be
                             // an object whose first child is a property, or the cast throws. A
                             // later array with the same tag replaces the earlier list.
-                            var prop1 = ((JProperty)((JObject)arrayTokenData.First).First);
-                            switch (prop1.Name)
+                            var firstProperty = ((JProperty)((JObject)arrayTokenData.First).First);
+                            switch (firstProperty.Name)
                             {
                                 case "tc_dgpinputmap":
                                     dgp.InputMapping = JsonConvert.DeserializeObject<List<DgpInputMap>>(propertiesArray.ToString());
@@ -562,22 +558,22 @@ namespace Galbevex.Challenger.Converter.CtPlus
         static List<Ras> ParseRases(JArray allRasData)
         {
             var rasList = new List<Ras>();
-            foreach (var allData in allRasData)
+            foreach (var rasData in allRasData)
             {
                 var ras = new Ras();
                 // The cast to JToken gives both branches of the conditional the same type, so
                 // objects become their first property and other tokens pass through unchanged.
-                foreach (var data in allData.Select(x => x.Type == JTokenType.Object ? x.First()  as JToken : x))
+                foreach (var data in rasData.Select(x => x.Type == JTokenType.Object ? x.First() : x))
                 {
-                    if (data is not JProperty x)
+                    if (data is not JProperty prop)
                         continue;
-                    switch (x.Name)
+                    switch (prop.Name)
                     {
                         case "tc_ras":
-                            ras.Properties = JsonConvert.DeserializeObject<RasProperties>(x.Value.ToString());
+                            ras.Properties = JsonConvert.DeserializeObject<RasProperties>(prop.Value.ToString());
                             break;
                         case "tc_basedevice":
-                            ras.BaseDevice = JsonConvert.DeserializeObject<BaseDevice>(x.Value.ToString());
+                            ras.BaseDevice = JsonConvert.DeserializeObject<BaseDevice>(prop.Value.ToString());
                             break;
                     }
                 }
@@ -593,21 +589,21 @@ namespace Galbevex.Challenger.Converter.CtPlus
         static List<Relay> ParseRelays(JArray allRelayData)
         {
             var relayList = new List<Relay>();
-            foreach (var allData in allRelayData)
+            foreach (var relayData in allRelayData)
             {
              
                 var relay = new Relay();
-                foreach (var data in allData.Select(x => x.Type == JTokenType.Object ? x.First() as JToken : x))
+                foreach (var data in relayData.Select(x => x.Type == JTokenType.Object ? x.First() : x))
                 {
-                    if (data is not JProperty x)
+                    if (data is not JProperty prop)
                         continue;
-                    switch (x.Name)
+                    switch (prop.Name)
                     {
                         case "tc_relay":
-                            relay.Properties = JsonConvert.DeserializeObject<RelayProperties>(x.Value.ToString());
+                            relay.Properties = JsonConvert.DeserializeObject<RelayProperties>(prop.Value.ToString());
                             break;
                         case "tc_basedevice":
-                            relay.BaseDevice = JsonConvert.DeserializeObject<BaseDevice>(x.Value.ToString());
+                            relay.BaseDevice = JsonConvert.DeserializeObject<BaseDevice>(prop.Value.ToString());
                             break;
                     }
                 }
@@ -631,7 +627,7 @@ namespace Galbevex.Challenger.Converter.CtPlus
             foreach (var areaGroupData in allAreaGroupData)
             {
                 var areaGroup = new AreaGroup();
-                foreach (var data in areaGroupData.Select(x => x.Type == JTokenType.Object ? x.First() as JToken : x))
+                foreach (var data in areaGroupData.Select(x => x.Type == JTokenType.Object ? x.First() : x))
                 {
                     if (data is JProperty prop)
                     {
@@ -646,8 +642,8 @@ namespace Galbevex.Challenger.Converter.CtPlus
                         if (mappings.Any())
                         {
                             var propertiesArray = new JArray(mappings.Select(x => x.First).OfType<JProperty>().Select(x => x.Value));
-                            var prop1 = ((JProperty)((JObject)mappings.First).First);
-                            if (prop1.Name == "tc_areagrpmap")
+                            var firstProperty = ((JProperty)((JObject)mappings.First).First);
+                            if (firstProperty.Name == "tc_areagrpmap")
                             {
                                 // AddRange appends rather than assigns, so mappings from several
                                 // nested arrays add up on the same group in input order.
@@ -673,7 +669,7 @@ namespace Galbevex.Challenger.Converter.CtPlus
             foreach (var doorGroupData in allDoorGroupData)
             {
                 var doorGroup = new DoorGroup();
-                foreach (var token in doorGroupData.Select(x => x.Type == JTokenType.Object ? x.First() as JToken : x))
+                foreach (var token in doorGroupData.Select(x => x.Type == JTokenType.Object ? x.First() : x))
                 {
                     if (token is JProperty prop)
                     {
@@ -689,8 +685,8 @@ namespace Galbevex.Challenger.Converter.CtPlus
                         if (arrayTokenData.Any())
                         {
                             var propertiesArray = new JArray(arrayTokenData.Select(x => x.First).OfType<JProperty>().Select(x => x.Value));
-                            var prop1 = ((JProperty)((JObject)arrayTokenData.First).First);
-                            if (prop1.Name == "tc_doorfloorgrpmap")
+                            var firstProperty = ((JProperty)((JObject)arrayTokenData.First).First);
+                            if (firstProperty.Name == "tc_doorfloorgrpmap")
                             {
                                 doorGroup.DoorGroupMapping.AddRange(
                                     JsonConvert.DeserializeObject<List<DoorFloorGroupMap>>(
@@ -715,7 +711,7 @@ namespace Galbevex.Challenger.Converter.CtPlus
             foreach (var floorGroupData in allFloorGroupData)
             {
                 var floorGroup = new FloorGroup();
-                foreach (var token in floorGroupData.Select(x => x.Type == JTokenType.Object ? x.First() as JToken : x))
+                foreach (var token in floorGroupData.Select(x => x.Type == JTokenType.Object ? x.First() : x))
                 {
                     if (token is JProperty prop)
                     {
@@ -730,8 +726,8 @@ namespace Galbevex.Challenger.Converter.CtPlus
                         if (arrayTokenData.Any())
                         {
                             var propertiesArray = new JArray(arrayTokenData.Select(x => x.First).OfType<JProperty>().Select(x => x.Value));
-                            var prop1 = ((JProperty)((JObject)arrayTokenData.First).First);
-                            if (prop1.Name == "tc_doorfloorgrpmap")
+                            var firstProperty = ((JProperty)((JObject)arrayTokenData.First).First);
+                            if (firstProperty.Name == "tc_doorfloorgrpmap")
                             {
                                 floorGroup.FloorGroupMappings.AddRange(
                                     JsonConvert.DeserializeObject<List<DoorFloorGroupMap>>(
@@ -772,7 +768,7 @@ namespace Galbevex.Challenger.Converter.CtPlus
             foreach (var timeZoneData in allTimeZoneData)
             {
                 var timeZone = new TimeZone();
-                foreach (var data in timeZoneData.Select(x => x.Type == JTokenType.Object ? x.First() as JToken : x))
+                foreach (var data in timeZoneData.Select(x => x.Type == JTokenType.Object ? x.First() : x))
                 {
                     if (data is JProperty prop)
                     {
@@ -791,8 +787,8 @@ namespace Galbevex.Challenger.Converter.CtPlus
                         if (intervals.Any())
                         {
                             var propertiesArray = new JArray(intervals.Select(x => x.First).OfType<JProperty>().Select(x => x.Value));
-                            var prop1 = ((JProperty)((JObject)intervals.First).First);
-                            if (prop1.Name == "tc_tmzninterval")
+                            var firstProperty = ((JProperty)((JObject)intervals.First).First);
+                            if (firstProperty.Name == "tc_tmzninterval")
                                 timeZone.Intervals = JsonConvert.DeserializeObject<List<TimezoneInterval>>(propertiesArray.ToString());
 
                         }
@@ -806,7 +802,7 @@ namespace Galbevex.Challenger.Converter.CtPlus
             return timeZoneList;
         }
 
-        static IList<AreaLink> ParseAreaLinks(JArray areaGroups)
+        static IList<AreaLink> ParseAreaLinks(JArray allAreaLinkData)
         {
             return new List<AreaLink>();
         }
@@ -821,17 +817,17 @@ namespace Galbevex.Challenger.Converter.CtPlus
             foreach (var deviceData in allDeviceData)
             {
                 var automationZone= new AutomationZone();
-                foreach (var data in deviceData.Select(x => x.Type == JTokenType.Object ? x.First() as JToken : x))
+                foreach (var data in deviceData.Select(x => x.Type == JTokenType.Object ? x.First() : x))
                 {
-                    if (data is not JProperty item)
+                    if (data is not JProperty prop)
                         continue;
-                    switch (item.Name)
+                    switch (prop.Name)
                     {
                         case "tc_automation":
-                            automationZone.Properties = JsonConvert.DeserializeObject<AutomationZoneProperties>(item.Value.ToString());
+                            automationZone.Properties = JsonConvert.DeserializeObject<AutomationZoneProperties>(prop.Value.ToString());
                             break;
                         case "tc_basedevice":
-                            automationZone.BaseDevice = JsonConvert.DeserializeObject<BaseDevice>(item.Value.ToString());
+                            automationZone.BaseDevice = JsonConvert.DeserializeObject<BaseDevice>(prop.Value.ToString());
                             break;
                     }
                 }
@@ -854,7 +850,7 @@ namespace Galbevex.Challenger.Converter.CtPlus
         }
         
 
-        static IList<UserCategory> ParseUserCategories(JArray allPanelData)
+        static IList<UserCategory> ParseUserCategories(JArray allUserCategoryData)
         {
             return new List<UserCategory>();
         }
@@ -872,7 +868,7 @@ namespace Galbevex.Challenger.Converter.CtPlus
             foreach (var deviceData in allDeviceData)
             {
                 var liftFloor = new LiftFloor();
-                foreach (var data in deviceData.Select(x => x.Type == JTokenType.Object ? x.First() as JToken : x))
+                foreach (var data in deviceData.Select(x => x.Type == JTokenType.Object ? x.First() : x))
                 {
                     if (data is JProperty prop)
                     {
@@ -885,8 +881,8 @@ namespace Galbevex.Challenger.Converter.CtPlus
                         if (mappings.Any())
                         {
                             var propertiesArray = new JArray(mappings.Select(x => x.First).OfType<JProperty>().Select(x => x.Value));
-                            var prop1 = ((JProperty)((JObject)mappings.First).First);
-                            switch (prop1.Name)
+                            var firstProperty = ((JProperty)((JObject)mappings.First).First);
+                            switch (firstProperty.Name)
                             {
                                 case "tc_genericmapping":
                                     liftFloor.GenericMappings = JsonConvert.DeserializeObject<List<GenericMapping>>(propertiesArray.ToString());
@@ -918,7 +914,7 @@ namespace Galbevex.Challenger.Converter.CtPlus
             foreach (var deviceData in allDeviceData)
             {
                 var lift = new Lift();
-                foreach (var data in deviceData.Select(x => x.Type == JTokenType.Object ? x.First() as JToken : x))
+                foreach (var data in deviceData.Select(x => x.Type == JTokenType.Object ? x.First() : x))
                 {
                     if (data is JProperty prop)
                     {
@@ -932,8 +928,8 @@ namespace Galbevex.Challenger.Converter.CtPlus
                         if (mappings.Any())
                         {
                             var propertiesArray = new JArray(mappings.Select(x => x.First).OfType<JProperty>().Select(x => x.Value));
-                            var prop1 = ((JProperty)((JObject)mappings.First).First);
-                            switch (prop1.Name)
+                            var firstProperty = ((JProperty)((JObject)mappings.First).First);
+                            switch (firstProperty.Name)
                             {
                                 case "tc_genericmapping":
                                     lift.GenericMappings = JsonConvert.DeserializeObject<List<GenericMapping>>(propertiesArray.ToString());
@@ -975,7 +971,7 @@ namespace Galbevex.Challenger.Converter.CtPlus
             foreach (var deviceData in allDeviceData)
             {
                 var standardLift = new StandardLift();
-                foreach (var data in deviceData.Select(x => x.Type == JTokenType.Object ? x.First() as JToken : x))
+                foreach (var data in deviceData.Select(x => x.Type == JTokenType.Object ? x.First() : x))
                 {
                     if (data is not JProperty prop)
                         continue;
@@ -998,23 +994,23 @@ namespace Galbevex.Challenger.Converter.CtPlus
             return standardLiftList;
         }
 
-        static IList<HolidayType> ParseHolidayTypes(JArray allPanelData)
+        static IList<HolidayType> ParseHolidayTypes(JArray allHolidayTypeData)
         {
             return new List<HolidayType>();
         }
 
-        static IList<Holiday> ParseHolidays(JArray allPanelData)
+        static IList<Holiday> ParseHolidays(JArray allHolidayData)
         {
             return new List<Holiday>();
 
         }
 
-        static IList<TextWord> ParseTextWords(JArray allPanelData)
+        static IList<TextWord> ParseTextWords(JArray allTextWordData)
         {
             return new List<TextWord>();
         }
         
-        static IList<CommPath> ParseCommPath(JArray allPathData)
+        static IList<CommPath> ParseCommPaths(JArray allPathData)
         {
             // Finds every "tc_commpath" property at any depth and makes one CommPath from each, in
             // document order, as ParseCommDevices does.

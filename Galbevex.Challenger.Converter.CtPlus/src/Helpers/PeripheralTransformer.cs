@@ -76,11 +76,11 @@ namespace Galbevex.Challenger.Converter.CtPlus.Helpers
 		/// <returns></returns>
 		private CommPathModel CreateCommPath(CommPath device)
 		{
-			// The path number is cast to int for the address. Settings are copied under fixed
+			// The path number is the address. Settings are copied under fixed
 			// property names, including the credentials and the encryption key, type and length.
 			return new CommPathModel
 			{
-				Address = (int)device.Properties.PathNumber,
+				Address = device.Properties.PathNumber,
 				Name = device.Properties.CommPathDescription,
 				Properties = new Properties
 				{

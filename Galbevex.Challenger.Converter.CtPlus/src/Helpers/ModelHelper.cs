@@ -39,18 +39,18 @@ namespace Galbevex.Challenger.Converter.CtPlus.Helpers
         /// sub-DGP is linked at most once across all calls sharing that dictionary. SubDgps stays
         /// null when the mapping is absent or nothing matches.
         /// </summary>
-        internal static void LinkSubDgps(DgpModel dgpModel, Dgp ctDgpModel, IDictionary<long, Dgp> dubDgpDict)
+        internal static void LinkSubDgps(DgpModel dgpModel, Dgp ctDgpModel, IDictionary<long, Dgp> subDgpDict)
         {
             if (ctDgpModel.DeviceMapping is null || !ctDgpModel.DeviceMapping.Any())
                 return;
 
             foreach (var map in ctDgpModel.DeviceMapping)
             {
-                if (dubDgpDict.TryGetValue(map.DgpUnit, out Dgp? subDgp))
+                if (subDgpDict.TryGetValue(map.DgpUnit, out Dgp? subDgp))
                 {
                     dgpModel.SubDgps ??= new List<DgpModel>();
                     dgpModel.SubDgps.Add(CreateDgp(subDgp));
-                    dubDgpDict.Remove(map.DgpUnit);
+                    subDgpDict.Remove(map.DgpUnit);
                 }
             }
         }

@@ -220,7 +220,7 @@ namespace Galbevex.Challenger.Converter.CtPlus
             var challengerContext = new PanelContext
             {
                 Timezone    = new Models.Timezone { IanaName = timezone.Id },
-                NodeType    = (int) deviceConfig.Panel.Properties.NodeType,
+                NodeType    = deviceConfig.Panel.Properties.NodeType,
                 Devices     = DeviceTransformer.Transform(deviceConfig),
                 DoorGroups  = GetDoorGroups(deviceConfig),
                 FloorGroups = GetFloorGroups(deviceConfig),
@@ -414,12 +414,12 @@ namespace Galbevex.Challenger.Converter.CtPlus
                 {
                     Address = timezone.Properties.TimeZoneNumber,
                     Name    = timezone.Properties.ChTimeZoneDesc,
-                    TimeIntervals = timezone.Intervals?.Select(tz => new TimeInterval
+                    TimeIntervals = timezone.Intervals?.Select(interval => new TimeInterval
                     {
-                        From     = tz.BeginTime,
-                        To       = tz.EndTime,
-                        Days     = GetDays(tz),
-                        Holidays = GetHolidays(tz)
+                        From     = interval.BeginTime,
+                        To       = interval.EndTime,
+                        Days     = GetDays(interval),
+                        Holidays = GetHolidays(interval)
                     }).ToList()
                 };
             }
@@ -431,40 +431,40 @@ namespace Galbevex.Challenger.Converter.CtPlus
         /// Adds one DayOfWeek per true flag, so an interval with every day false yields an empty
         /// set. Example: Monday and Friday true give {Monday, Friday}.
         /// </summary>
-        private static HashSet<DayOfWeek> GetDays(TimezoneInterval timezone)
+        private static HashSet<DayOfWeek> GetDays(TimezoneInterval interval)
         {
             var days = new HashSet<DayOfWeek>();
-            if (timezone.Monday)
+            if (interval.Monday)
             {
                 days.Add(DayOfWeek.Monday);
             }
 
-            if (timezone.Tuesday)
+            if (interval.Tuesday)
             {
                 days.Add(DayOfWeek.Tuesday);
             }
 
-            if (timezone.Wednesday)
+            if (interval.Wednesday)
             {
                 days.Add(DayOfWeek.Wednesday);
             }
 
-            if (timezone.Thursday)
+            if (interval.Thursday)
             {
                 days.Add(DayOfWeek.Thursday);
             }
 
-            if (timezone.Friday)
+            if (interval.Friday)
             {
                 days.Add(DayOfWeek.Friday);
             }
 
-            if (timezone.Saturday)
+            if (interval.Saturday)
             {
                 days.Add(DayOfWeek.Saturday);
             }
 
-            if (timezone.Sunday)
+            if (interval.Sunday)
             {
                 days.Add(DayOfWeek.Sunday);
             }
@@ -476,45 +476,45 @@ namespace Galbevex.Challenger.Converter.CtPlus
         /// Adds one Holiday value for each of the eight true holiday flags; with none set the
         /// result is an empty set, not null.
         /// </summary>
-        private static HashSet<Holiday> GetHolidays(TimezoneInterval timezone)
+        private static HashSet<Holiday> GetHolidays(TimezoneInterval interval)
         {
             var holidays = new HashSet<Holiday>();
-            if (timezone.Holiday1)
+            if (interval.Holiday1)
             {
                 holidays.Add(Holiday.Holiday1);
             }
 
-            if (timezone.Holiday2)
+            if (interval.Holiday2)
             {
                 holidays.Add(Holiday.Holiday2);
             }
 
-            if (timezone.Holiday3)
+            if (interval.Holiday3)
             {
                 holidays.Add(Holiday.Holiday3);
             }
 
-            if (timezone.Holiday4)
+            if (interval.Holiday4)
             {
                 holidays.Add(Holiday.Holiday4);
             }
 
-            if (timezone.Holiday5)
+            if (interval.Holiday5)
             {
                 holidays.Add(Holiday.Holiday5);
             }
 
-            if (timezone.Holiday6)
+            if (interval.Holiday6)
             {
                 holidays.Add(Holiday.Holiday6);
             }
 
-            if (timezone.Holiday7)
+            if (interval.Holiday7)
             {
                 holidays.Add(Holiday.Holiday7);
             }
 
-            if (timezone.Holiday8)
+            if (interval.Holiday8)
             {
                 holidays.Add(Holiday.Holiday8);
             }
