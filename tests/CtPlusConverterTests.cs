@@ -45,7 +45,7 @@ namespace Galbevex.Tests
         {
             var user = UserFactory.Create("Ann", "Smith");
 
-            user.FloorGroups.Add(new User.FloorGroup2 { FloorGroupNumber = 1 });
+            user.FloorGroups.Add(new User.FloorGroup { FloorGroupNumber = 1 });
             user.DoorGroupAccessMap.AccessType = 4;
 
             Assert.Single(user.FloorGroups);

@@ -216,9 +216,9 @@ namespace Galbevex.Challenger.Converter.CtPlus
                 // order. The single-valued tags simply overwrite, so the last one of each wins.
                 var user = new User
                 {
-                    DoorGroups = new List<User.DoorGroup2>(),
-                    AlarmGroups = new List<User.AlarmGroup2>(),
-                    FloorGroups = new List<User.FloorGroup2>()
+                    DoorGroups = new List<User.DoorGroup>(),
+                    AlarmGroups = new List<User.AlarmGroup>(),
+                    FloorGroups = new List<User.FloorGroup>()
                 };
                 // Accepts both record shapes. If the record is an array of objects, each object is
                 // replaced by its first property; if the record is itself an object, its children
@@ -237,13 +237,13 @@ namespace Galbevex.Challenger.Converter.CtPlus
                             user.Id = JsonConvert.DeserializeObject<UserId>(property.Value.ToString());
                             break;
                         case "tc_alarmgroup":
-                            user.AlarmGroups.Add(JsonConvert.DeserializeObject<User.AlarmGroup2>(property.Value.ToString()));
+                            user.AlarmGroups.Add(JsonConvert.DeserializeObject<User.AlarmGroup>(property.Value.ToString()));
                             break;
                         case "tc_doorgroup":
-                            user.DoorGroups.Add(JsonConvert.DeserializeObject<User.DoorGroup2>(property.Value.ToString()));
+                            user.DoorGroups.Add(JsonConvert.DeserializeObject<User.DoorGroup>(property.Value.ToString()));
                             break;
                         case "tc_floorgroup":
-                            user.FloorGroups.Add(JsonConvert.DeserializeObject<User.FloorGroup2>(property.Value.ToString()));
+                            user.FloorGroups.Add(JsonConvert.DeserializeObject<User.FloorGroup>(property.Value.ToString()));
                             break;
                         case "tc_blobdata":
                             user.Blob = JsonConvert.DeserializeObject<User.BlobData>(property.Value.ToString());
@@ -758,7 +758,7 @@ namespace Galbevex.Challenger.Converter.CtPlus
         }
 
         /// <summary>
-        /// Two property tags feed two separate slots: "tc_timezone" fills Properties0 and
+        /// Two property tags feed two separate slots: "tc_timezone" fills GeneralProperties and
         /// "tc_chtimezone" fills Properties. Nested arrays whose first tag is "tc_tmzninterval"
         /// become the interval list, and a later such array replaces an earlier one.
         /// </summary>
@@ -775,7 +775,7 @@ namespace Galbevex.Challenger.Converter.CtPlus
                         switch (prop.Name)
                         {
                             case "tc_timezone":
-                                timeZone.Properties0 = JsonConvert.DeserializeObject<TimeZoneProperties0>(prop.Value.ToString());
+                                timeZone.GeneralProperties = JsonConvert.DeserializeObject<TimeZoneGeneralProperties>(prop.Value.ToString());
                                 break;
                             case "tc_chtimezone":
                                 timeZone.Properties = JsonConvert.DeserializeObject<TimeZoneProperties>(prop.Value.ToString());

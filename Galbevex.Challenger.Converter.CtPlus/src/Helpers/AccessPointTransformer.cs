@@ -290,7 +290,7 @@ namespace Galbevex.Challenger.Converter.CtPlus.Helpers
         internal static IList<FloorMapping> CreateInputMappings(DoorType doorType, CtPlus.Lift lift, CtPlus.StandardLift standardLift)
             => doorType == DoorType.LiftCar
              ? lift?.LiftFloorMappings
-                   ?.Where(f => f.maptype == 0).Select(l => new FloorMapping
+                   ?.Where(f => f.MapType == 0).Select(l => new FloorMapping
                     {
                         Floor = l.FloorNo,
                         Type = FloorMappingType.Fixed,
@@ -309,7 +309,7 @@ namespace Galbevex.Challenger.Converter.CtPlus.Helpers
             {
                 case DoorType.LiftCar:
                     return lift?.LiftFloorMappings
-                        ?.Where(f => f.maptype == 1).Select(l => new FloorMapping
+                        ?.Where(f => f.MapType == 1).Select(l => new FloorMapping
                         {
                             Floor = l.FloorNo,
                             Type = FloorMappingType.Disable,

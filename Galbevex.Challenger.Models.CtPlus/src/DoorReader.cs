@@ -41,12 +41,12 @@ namespace Galbevex.Challenger.Models.CtPlus
         public Int16? DoorSide { get; set; }
 
         /// <summary>
-        /// Sixteen numbered slots follow, Areanoassignedtoled1 through AreaNoAssignedToLed16, each
+        /// Sixteen numbered slots follow, AreaNoAssignedToLed1 through AreaNoAssignedToLed16, each
         /// an int? under its own key, so a record that lists only slot 3 leaves the other fifteen
         /// null.
         /// </summary>
         [JsonProperty("areanoassignedtoled1")]
-        public int? Areanoassignedtoled1 { get; set; }
+        public int? AreaNoAssignedToLed1 { get; set; }
 
         [JsonProperty("areanoassignedtoled2")]
         public int? AreaNoAssignedToLed2 { get; set; }

@@ -27,9 +27,9 @@ namespace Galbevex.Challenger.Models.CtPlus
         public UserAccessMap AlarmGroupAccessMap { get; set; }
         public UserAccessMap FloorGroupAccessMap { get; set; }
         public UserAccessMap DoorGroupAccessMap { get; set; }
-        public IList<AlarmGroup2> AlarmGroups { get; set; }
-        public IList<DoorGroup2> DoorGroups { get; set; }
-        public IList<FloorGroup2> FloorGroups { get; set; }
+        public IList<AlarmGroup> AlarmGroups { get; set; }
+        public IList<DoorGroup> DoorGroups { get; set; }
+        public IList<FloorGroup> FloorGroups { get; set; }
         public BlobData Blob { get; set; }
 
         /// <summary>
@@ -38,10 +38,10 @@ namespace Galbevex.Challenger.Models.CtPlus
         /// </summary>
         private string DebuggerDisplay => string.Format($"{GetType().Name} {Id.UserNumber:D6} - {Properties.FirstName} {Properties.LastName}");
 
-        public class AlarmGroup2
+        public class AlarmGroup
         {
             [JsonProperty(PropertyName = "almgrpdesc")]
-            public string almgrpdesc { get; set; }
+            public string AlarmGroupDescription { get; set; }
             [JsonProperty(PropertyName = "almgrpno")]
             public int AlarmGroupNumber { get; set; }
             [JsonProperty(PropertyName = "almgrpunit")]
@@ -49,13 +49,13 @@ namespace Galbevex.Challenger.Models.CtPlus
             [JsonProperty(PropertyName = "chunit")]
             public long ChUnit { get; set; }
             /// <summary>
-            /// Id is an int here but a long in DoorGroup2 and FloorGroup2.
+            /// Id is an int here but a long in DoorGroup and FloorGroup.
             /// </summary>
             [JsonProperty(PropertyName = "id")]
             public int Id { get; set; }
         }
 
-        public class DoorGroup2
+        public class DoorGroup
         {
             [JsonProperty(PropertyName = "chunit")]
             public long ChUnit { get; set; }
@@ -69,7 +69,7 @@ namespace Galbevex.Challenger.Models.CtPlus
             public long Id { get; set; }
         }
 
-        public class FloorGroup2
+        public class FloorGroup
         {
             [JsonProperty(PropertyName = "chunit")]
             public long ChUnit { get; set; }
@@ -86,7 +86,7 @@ namespace Galbevex.Challenger.Models.CtPlus
         public class BlobData
         {
             [JsonProperty(PropertyName = "no")]
-            public int umber { get; set; }
+            public int Number { get; set; }
             [JsonProperty(PropertyName = "data")]
             public string Data { get; set; }
             /// <summary>

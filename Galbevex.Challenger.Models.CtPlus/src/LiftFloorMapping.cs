@@ -24,11 +24,8 @@ namespace Galbevex.Challenger.Models.CtPlus
         [JsonProperty("liftunit")]
         public long LiftUnit { get; set; }
 
-        /// <summary>
-        /// The lower-case C# name has no effect on the JSON key, which stays "maptype".
-        /// </summary>
         [JsonProperty("maptype")]
-        public short? maptype { get; set; }
+        public short? MapType { get; set; }
 
         [JsonProperty("subaddress")]
         public int? SubAddress { get; set; }

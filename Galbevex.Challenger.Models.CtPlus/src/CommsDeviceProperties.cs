@@ -29,12 +29,8 @@ namespace Galbevex.Challenger.Models.CtPlus
         [JsonProperty("interfacetype")]
         public short InterfaceType { get; set; }
 
-        /// <summary>
-        /// The property name keeps the lowercase JSON spelling, so code that uses it must refer to
-        /// modemflags as written.
-        /// </summary>
         [JsonProperty("modemflags")]
-        public short modemflags { get; set; }
+        public short ModemFlags { get; set; }
 
         [JsonProperty("serialportrate")]
         public short SerialPortRate { get; set; }

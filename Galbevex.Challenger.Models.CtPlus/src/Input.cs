@@ -51,12 +51,8 @@ namespace Galbevex.Challenger.Models.CtPlus
         [JsonProperty("camera")]
         public bool Camera { get; set; }
 
-        /// <summary>
-        /// Named Chunit here and ChUnit in the floor classes, but all of them map to the same
-        /// "chunit" key.
-        /// </summary>
         [JsonProperty("chunit")]
-        public long Chunit { get; set; }
+        public long ChUnit { get; set; }
 
         [JsonProperty("cidcode")]
         public int? CidCode { get; set; }

@@ -1,7 +1,7 @@
 /*
- * Models a time schedule from three parts: general details in Properties0, unit-level details in
- * Properties, and a list of TimezoneInterval slots. None of the three members carries an
- * attribute, so their C# names serve as JSON keys, while the inner classes map lowercase keys.
+ * Models a time schedule from three parts: general details in GeneralProperties, unit-level
+ * details in Properties, and a list of TimezoneInterval slots. None of the three members carries
+ * an attribute, so their C# names serve as JSON keys, while the inner classes map lowercase keys.
  */
 using Newtonsoft.Json;
 using System.Collections.Generic;
@@ -12,7 +12,7 @@ namespace Galbevex.Challenger.Models.CtPlus
     [DebuggerDisplay("{DebuggerDisplay, nq}")]
     public class TimeZone
     {
-        public TimeZoneProperties0 Properties0 { get; set; }
+        public TimeZoneGeneralProperties GeneralProperties { get; set; }
         public TimeZoneProperties Properties { get; set; }
         public List<TimezoneInterval> Intervals { get; set; }
         /// <summary>
@@ -22,7 +22,7 @@ namespace Galbevex.Challenger.Models.CtPlus
         private string DebuggerDisplay => string.Format($"{GetType().Name} {Properties.TimeZoneId:D2}");
     }
 
-    public class TimeZoneProperties0
+    public class TimeZoneGeneralProperties
     {
         [JsonProperty(PropertyName = "tmzndesc")]
         public string Description { get; set; }
@@ -56,8 +56,8 @@ namespace Galbevex.Challenger.Models.CtPlus
         public int? TimeZoneId { get; set; }
 
         /// <summary>
-        /// Bound to "ssystemflag", not the "systemflag" key used by TimeZoneProperties0. A missing
-        /// key leaves it false.
+        /// Bound to "ssystemflag", not the "systemflag" key used by TimeZoneGeneralProperties. A
+        /// missing key leaves it false.
         /// </summary>
         [JsonProperty(PropertyName = "ssystemflag")]
         public bool SystemFlag { get; set; }

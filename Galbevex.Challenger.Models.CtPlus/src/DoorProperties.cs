@@ -140,7 +140,7 @@ namespace Galbevex.Challenger.Models.CtPlus
         /// JSON unchanged.
         /// </summary>
         [JsonProperty("dualcustodyinreader")]
-        public bool? DualCustodyInReeader { get; set; }
+        public bool? DualCustodyInReader { get; set; }
 
         [JsonProperty("dualcustodyoutreader")]
         public bool? DualCustodyOutReader { get; set; }
@@ -270,7 +270,7 @@ namespace Galbevex.Challenger.Models.CtPlus
         public byte? OutAlarmOption { get; set; }
 
         [JsonProperty("outdisableonboardegress")]
-        public bool? OutDisableOnboardEegress { get; set; }
+        public bool? OutDisableOnboardEgress { get; set; }
 
         [JsonProperty("outregion")]
         public int? OutRegion { get; set; }

@@ -39,7 +39,7 @@ namespace Galbevex.Challenger.Models.CtPlus
         public string FloorGroupDescription { get; set; }
 
         [JsonProperty("systemgenerated")]
-        public bool NaSystemGeneratedMe { get; set; }
+        public bool SystemGenerated { get; set; }
 
         [JsonProperty("facilityid")]
         public int? FacilityId { get; set; }

@@ -52,7 +52,7 @@ namespace Galbevex.Challenger.Models.CtPlus
         [JsonProperty("chunit")]
         public long ChUnit { get; set; }
         [JsonProperty("cidareacode")]
-        public int? CidAreaCod { get; set; }
+        public int? CidAreaCode { get; set; }
         [JsonProperty("deleted")]
         public bool? Deleted { get; set; }
         [JsonProperty("entryevent")]

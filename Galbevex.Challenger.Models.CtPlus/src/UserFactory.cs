@@ -15,11 +15,11 @@ namespace Galbevex.Challenger.Models.CtPlus
             {
                 Id = new UserId(),
                 Properties = new UserProperties(),
-                AlarmGroups = new List<User.AlarmGroup2>(),
+                AlarmGroups = new List<User.AlarmGroup>(),
                 AlarmGroupAccessMap = new UserAccessMap(),
-                DoorGroups = new List<User.DoorGroup2>(),
+                DoorGroups = new List<User.DoorGroup>(),
                 DoorGroupAccessMap = new UserAccessMap(),
-                FloorGroups = new List<User.FloorGroup2>(),
+                FloorGroups = new List<User.FloorGroup>(),
                 FloorGroupAccessMap = new UserAccessMap()
             };
         }

@@ -59,10 +59,10 @@ namespace Galbevex.Challenger.Models.CtPlus
         /// C# names, decide which JSON values fill these fields.
         /// </summary>
         [JsonProperty("mininumhsu")]
-        public int? MininumHsu { get; set; }
+        public int? MinimumHsu { get; set; }
 
         [JsonProperty("maxinumhsu")]
-        public int? MaxinumHsu { get; set; }
+        public int? MaximumHsu { get; set; }
 
         [JsonProperty("hsuwarningtime")]
         public int? HsuWarningTime { get; set; }
