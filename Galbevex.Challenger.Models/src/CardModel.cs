@@ -27,13 +27,13 @@ namespace Galbevex.Challenger.Models
             { 
                 // Null facility, site or card number parts show as empty fields through the three
                 // helpers below, so the field layout stays the same.
-                return string.Format(string.Format(
+                return string.Format(
                     @"{0}: {1} | FacilityId:{2} | SiteCode:{3} | CardNumber:{4} | Status:{5} |" +
                     " Raw:{6}",
                     this.GetType().Name, this.CardFormat, this.GetFacilityIdString(),
                     this.GetSiteCodeString(), this.GetCardNumberString(), this.CardStatus,
                     this.RawCardData
-                ));
+                );
             }
         }
 

@@ -35,7 +35,7 @@ namespace Galbevex.Challenger.Models.Helpers
             // RAS doors, at addresses 1 to 16 and 65 to 80, map straight to 16 without arithmetic.
             if (RasDoorRange(address))
             {
-                return ((byte)16);
+                return (16);
             }
             else
             {
@@ -57,7 +57,7 @@ namespace Galbevex.Challenger.Models.Helpers
         /// </remarks>
         public static bool AccessPointRange(int address)
         {
-            return (address >= 1 && address <= 128);
+            return (address >= Common.MinimalDoorAddressInRange1 && address <= Common.MaximalDoorAddressInRange2);
         }
 
 		/// <summary>
@@ -72,8 +72,8 @@ namespace Galbevex.Challenger.Models.Helpers
 		public static bool RasDoorRange(int address)
         {
             return(
-                (address >= 1 && address <= 16) ||
-                (address >= 65 && address <= 80));
+                (address >= Common.MinimalDoorAddressOnLan1 && address <= Common.MaximalDoorAddressOnLan1) ||
+                (address >= Common.MinimalDoorAddressOnLan2 && address <= Common.MaximalDoorAddressOnLan2));
         }
 
 		/// <summary>
@@ -106,16 +106,16 @@ namespace Galbevex.Challenger.Models.Helpers
             // which is read from PanelAddress at call time.
             byte dgpAddress = Address.PanelAddress; // panel address means it is a panel input
 
-            if (inputAddress >= 17 && inputAddress <= 496)
+            if (inputAddress >= Common.MinimalInputAddressOnLan1Dgp && inputAddress <= Common.MaximalInputAddressOnLan1Dgp)
             {
                 // Thirty-two inputs per DGP: 17 to 48 give 1, 49 gives 2 and 496 gives 15.
-                dgpAddress = (byte)(((inputAddress - 17) / 32) + 1);
+                dgpAddress = (byte)(((inputAddress - 17) / Common.MaximalInputsPerDgp) + 1);
             }
-            else if (inputAddress >= 497 && inputAddress <= 1008)
+            else if (inputAddress >= Common.MinimalInputAddressOnLan2Dgp && inputAddress <= Common.MaximalInputAddressOnLan2Dgp)
             {
                 // Adding 2 instead of 1 steps over 16, the panel address, so 497 gives 17 and 1008
                 // gives 32.
-                dgpAddress = (byte)(((inputAddress - 17) / 32) + 2);
+                dgpAddress = (byte)(((inputAddress - 17) / Common.MaximalInputsPerDgp) + 2);
             }
 
             return dgpAddress;
@@ -130,15 +130,15 @@ namespace Galbevex.Challenger.Models.Helpers
         {
             byte dgpAddress = Address.PanelAddress; // panel address means it is a panel relay
 
-            if (relayAddress >= 17 && relayAddress <= 256)
+            if (relayAddress >= Common.MinimalRelayAddressOnLan1Dgp && relayAddress <= Common.MaximalRelayAddressOnLan1Dgp)
             {
                 // Sixteen relays per DGP: 17 to 32 give 1, 33 gives 2 and 256 gives 15.
-                dgpAddress = (byte)(((relayAddress - 17) / 16) + 1);
+                dgpAddress = (byte)(((relayAddress - 17) / Common.MaximalRelaysPerDgp) + 1);
             }
-            else if (relayAddress >= 257 && relayAddress <= 512)
+            else if (relayAddress >= Common.MinimalRelayAddressOnLan2Dgp && relayAddress <= Common.MaximalRelayAddressOnLan2Dgp)
             {
                 // As for inputs, the extra 1 skips 16, so 257 gives 17 and 512 gives 32.
-                dgpAddress = (byte)(((relayAddress - 17) / 16) + 2);
+                dgpAddress = (byte)(((relayAddress - 17) / Common.MaximalRelaysPerDgp) + 2);
             }
 
             return dgpAddress;
@@ -156,7 +156,7 @@ namespace Galbevex.Challenger.Models.Helpers
         {
             int absoluteAddress = relativeAddress;
             // DGP 0 or a relative address above 4 returns the relative address unchanged.
-            if (dgpAddress != 0 && relativeAddress <= 4)
+            if (dgpAddress != 0 && relativeAddress <= Common.MaximalSmartDoorRelativeAddress)
             {
                 // DGP 3 with relative 2 gives 16 + 8 + 2 = 26, and DGP 17 with relative 1 gives
                 // 81.
@@ -201,8 +201,8 @@ namespace Galbevex.Challenger.Models.Helpers
         {
             // Same two blocks as RasDoorRange, 1 to 16 and 65 to 80.
             return(
-                (address >= 1 && address <= 16) ||
-                (address >= 65 && address <= 80)
+                (address >= Common.MinimalDoorAddressOnLan1 && address <= Common.MaximalDoorAddressOnLan1) ||
+                (address >= Common.MinimalDoorAddressOnLan2 && address <= Common.MaximalDoorAddressOnLan2)
                 );
         }
 
@@ -217,8 +217,8 @@ namespace Galbevex.Challenger.Models.Helpers
         {
             // DGP numbers 1 to 12 and 17 to 28 pass; 13 to 16 fail, 16 being the panel address.
             return (
-                (address >= 1 && address <= 12) ||
-                (address >= 17 && address <= 28)
+                (address >= Common.MinimalSmartDgpAddressOnLan1 && address <= Common.MaximalSmartDgpAddressOnLan1) ||
+                (address >= Common.MinimalSmartDgpAddressOnLan2 && address <= Common.MaximalSmartDgpAddressOnLan2)
                 );
         }
 
@@ -232,8 +232,8 @@ namespace Galbevex.Challenger.Models.Helpers
         public static bool IsEntryPointSmartAddressValid(int address)
         {
             return (
-                (address >= 81 && address <= 128) ||
-                (address >= 17 && address <= 64)
+                (address >= Common.MinimalSmartDoorAddressOnLan2 && address <= Common.MaximalSmartDoorAddressOnLan2) ||
+                (address >= Common.MinimalSmartDoorAddressOnLan1 && address <= Common.MaximalSmartDoorAddressOnLan1)
                 );
         }
 
@@ -248,7 +248,7 @@ namespace Galbevex.Challenger.Models.Helpers
         {
             // The parameter is a byte, so only 0 and values above 128 fail.
             return(
-                (address >= 1 && address <= 128));
+                (address >= Common.MinimalLiftStandardAddress && address <= Common.MaximalLiftStandardAddress));
         }
 
         /// <summary>
@@ -262,7 +262,7 @@ namespace Galbevex.Challenger.Models.Helpers
         {
             // Only 1 and 2 pass.
             return(
-                (address >= 1 && address <= 2));
+                (address >= Common.MinimalReaderStandardLiftAddress && address <= Common.MaximalReaderStandardLiftAddress));
         }
 
         /// <summary>
@@ -276,7 +276,7 @@ namespace Galbevex.Challenger.Models.Helpers
         {
             // Only 1 to 16 inclusive pass.
             return(
-                (address >= 1 && address <= 16));
+                (address >= Common.MinimalFilmCameraAddress && address <= Common.MaximalFilmCameraAddress));
         }
     }
 }

@@ -47,7 +47,7 @@ namespace Galbevex.Challenger.Models
             { 
                 // D2 pads to two digits, so address 5 shows as "CalendarModel: 05-" followed by
                 // the name, while the base class pads to three.
-                return string.Format(string.Format("{0}: {1:D2}-{2}", this.GetType().Name, this.Address, this.Name)); 
+                return string.Format("{0}: {1:D2}-{2}", this.GetType().Name, this.Address, this.Name); 
             }
         }
     }

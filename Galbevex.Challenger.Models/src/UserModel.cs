@@ -32,7 +32,7 @@ namespace Galbevex.Challenger.Models
                 // null name concatenates as empty, so a user with only FirstName set shows nothing
                 // between the colon and the comma. GetType gives the runtime type name, so a
                 // subclass would show its own name.
-                return string.Format(this.GetType().Name + ": " + this.LastName + "," + this.FirstName); 
+                return this.GetType().Name + ": " + this.LastName + "," + this.FirstName; 
             }
         }
 
