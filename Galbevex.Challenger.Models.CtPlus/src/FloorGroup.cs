@@ -21,7 +21,7 @@ namespace Galbevex.Challenger.Models.CtPlus
         /// </summary>
         public List<DoorFloorGroupMap> FloorGroupMappings { get; set; } = new List<DoorFloorGroupMap>();
 
-        private string DebuggerDisplay => string.Format($"{this.GetType().Name} {Properties.FloorGroupNumber:D2}");
+        private string DebuggerDisplay => $"{this.GetType().Name} {Properties.FloorGroupNumber:D2}";
     }
 
     public class FloorGroupProperties

@@ -23,6 +23,6 @@ namespace Galbevex.Challenger.Models.CtPlus
         /// The label pads ItemId to at least two digits, so 7 shows as "GenericMapping 07" and 123
         /// as "GenericMapping 123".
         /// </summary>
-        private string DebuggerDisplay => string.Format($"{this.GetType().Name} {ItemId:D2}");
+        private string DebuggerDisplay => $"{this.GetType().Name} {ItemId:D2}";
     }
 }

@@ -22,7 +22,7 @@ namespace Galbevex.Challenger.Models.CtPlus
         /// The label pads InputNumber to at least two digits, so input 3 shows as "Input 03"; it
         /// reads through Properties, so that object must be set for the label to show.
         /// </summary>
-        private string DebuggerDisplay => string.Format($"{this.GetType().Name} {Properties.InputNumber:D2}");
+        private string DebuggerDisplay => $"{this.GetType().Name} {Properties.InputNumber:D2}";
     }
 
     public class InputProperties

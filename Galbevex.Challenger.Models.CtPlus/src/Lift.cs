@@ -15,7 +15,7 @@ namespace Galbevex.Challenger.Models.CtPlus
         [JsonProperty("tc_lift")]
         public LiftProperties Properties { get; set; }
 
-        private string DebuggerDisplay => string.Format($"{this.GetType().Name} {Properties.LiftUnit:D2}");
+        private string DebuggerDisplay => $"{this.GetType().Name} {Properties.LiftUnit:D2}";
 
         public IList<LiftFloorMapping> LiftFloorMappings { get; set; }
         public IList<GenericMapping> GenericMappings { get; set; }

@@ -12,7 +12,7 @@ namespace Galbevex.Challenger.Models.CtPlus
     {
         public LiftFloorProperties Properties { get; set; }
 
-        private string DebuggerDisplay => string.Format($"{this.GetType().Name} {Properties.LiftUnit:D2}");
+        private string DebuggerDisplay => $"{this.GetType().Name} {Properties.LiftUnit:D2}";
 
         public IList<LiftFloorMapping> LiftFloorMappings { get; set; }
 

@@ -15,7 +15,7 @@ namespace Galbevex.Challenger.Models.CtPlus
         [JsonProperty("tc_nacregion")]
         public NacRegionProperties Properties { get; set; }
 
-        private string DebuggerDisplay => string.Format($"{this.GetType().Name} {Properties.NacRegionNumber:D2}");
+        private string DebuggerDisplay => $"{this.GetType().Name} {Properties.NacRegionNumber:D2}";
     }
 
     public class NacRegionProperties

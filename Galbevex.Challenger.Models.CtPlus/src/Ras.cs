@@ -21,7 +21,7 @@ namespace Galbevex.Challenger.Models.CtPlus
         /// and 12 gives "Ras 12". It reads Properties, so an instance without Properties shows an
         /// evaluation error in the debugger instead.
         /// </summary>
-        private string DebuggerDisplay => string.Format($"{GetType().Name} {Properties.RasNumber:D2}");
+        private string DebuggerDisplay => $"{GetType().Name} {Properties.RasNumber:D2}";
     }
 
     public class RasProperties

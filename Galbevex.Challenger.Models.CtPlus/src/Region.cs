@@ -18,7 +18,7 @@ namespace Galbevex.Challenger.Models.CtPlus
         /// <summary>
         /// Pads RegionNumber to two digits, so 3 shows as "Region 03". It needs Properties set.
         /// </summary>
-        private string DebuggerDisplay => string.Format($"{GetType().Name} {Properties.RegionNumber:D2}");
+        private string DebuggerDisplay => $"{GetType().Name} {Properties.RegionNumber:D2}";
     }
 
     public class RegionProperties

@@ -19,7 +19,7 @@ namespace Galbevex.Challenger.Models.CtPlus
         /// <summary>
         /// Pads RelayNo to three digits, so relay 7 shows as "Relay 007" and 120 as "Relay 120".
         /// </summary>
-        private string DebuggerDisplay => string.Format($"{GetType().Name} {Properties.RelayNo:D3}");
+        private string DebuggerDisplay => $"{GetType().Name} {Properties.RelayNo:D3}";
     }
 
     public class RelayProperties

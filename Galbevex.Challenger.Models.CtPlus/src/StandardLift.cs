@@ -19,7 +19,7 @@ namespace Galbevex.Challenger.Models.CtPlus
         /// Pads the 64-bit StdLiftUnit to three digits, so 4 shows as "StandardLift 004". Larger
         /// values print in full.
         /// </summary>
-        private string DebuggerDisplay => string.Format($"{GetType().Name} {Properties.StdLiftUnit:D3}");
+        private string DebuggerDisplay => $"{GetType().Name} {Properties.StdLiftUnit:D3}";
 
         public IList<LiftFloorMapping> LiftFloorMappings { get; set; }
     }

@@ -19,7 +19,7 @@ namespace Galbevex.Challenger.Models.CtPlus
         /// Uses the nullable TimeZoneId, not TimeZoneNumber, so 7 shows as "TimeZone 07" and null
         /// leaves the number blank.
         /// </summary>
-        private string DebuggerDisplay => string.Format($"{GetType().Name} {Properties.TimeZoneId:D2}");
+        private string DebuggerDisplay => $"{GetType().Name} {Properties.TimeZoneId:D2}";
     }
 
     public class TimeZoneGeneralProperties

@@ -36,7 +36,7 @@ namespace Galbevex.Challenger.Models.CtPlus
         /// Pads UserNumber to six digits and appends the name, so user 42 named Alex Sample shows
         /// as "User 000042 - Alex Sample". It needs both Id and Properties set.
         /// </summary>
-        private string DebuggerDisplay => string.Format($"{GetType().Name} {Id.UserNumber:D6} - {Properties.FirstName} {Properties.LastName}");
+        private string DebuggerDisplay => $"{GetType().Name} {Id.UserNumber:D6} - {Properties.FirstName} {Properties.LastName}";
 
         public class AlarmGroup
         {
