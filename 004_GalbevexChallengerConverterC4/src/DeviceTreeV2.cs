@@ -71,23 +71,23 @@ namespace Galbevex.Challenger.Converter.C4
 			// Each DDM-type DGP adds two reader entries, for side 1 and side 2, at addresses
 			// computed by Address.EntryPointAbsoluteAddress, each named after its computed
 			// address.
-			foreach (var kp in deviceNetwork.Dgps
+			foreach (var ddmReader in deviceNetwork.Dgps
 				.Where(d => d.Type == DgpType.DDM)
 				.Select(d =>
 				{
-					var da = Address.EntryPointAbsoluteAddress((ushort) d.Address, 1);
-					var dsn = Address.EntryPointAbsoluteAddress((ushort) d.Address, 2);
+					var readerAddress1 = Address.EntryPointAbsoluteAddress((ushort) d.Address, 1);
+					var readerAddress2 = Address.EntryPointAbsoluteAddress((ushort) d.Address, 2);
 					return new List<ReaderRecord>
 					{
-						new($"Reader {da}", da),
-						new($"Reader {dsn}", dsn)
+						new($"Reader {readerAddress1}", readerAddress1),
+						new($"Reader {readerAddress2}", readerAddress2)
 					};
 				})
 				.SelectMany(r => r))
 			{
 				// TryAdd keeps the existing entry when a DDM address equals a RAS address, so the
 				// RAS name wins and no duplicate-key exception is raised.
-				readerDictionary.TryAdd(kp.Address, kp);
+				readerDictionary.TryAdd(ddmReader.Address, ddmReader);
 			}
 
 			// A standard door is built only while its address is still an unclaimed reader. Doors
@@ -170,8 +170,8 @@ namespace Galbevex.Challenger.Converter.C4
 				{
 					var floor = floorMapping.Floor;
 
-					var flr = $"Floor {floor}";
-					var standardLiftDoor = DeviceFactory.CreateDeviceEntity(flr, DeviceCategory.StandardLiftDoor,
+					var floorName = $"Floor {floor}";
+					var standardLiftDoor = DeviceFactory.CreateDeviceEntity(floorName, DeviceCategory.StandardLiftDoor,
 						DeviceTypeId.StandardLiftDoor.ToString(), floor);
 					door.LinkChild(standardLiftDoor);
 					devices.Add(standardLiftDoor);
@@ -181,12 +181,12 @@ namespace Galbevex.Challenger.Converter.C4
 
 			// Readers still unclaimed become simple doors, but only at addresses that
 			// Address.IsEntryPointSimpleAddressValid accepts; the others produce nothing.
-			foreach (var i in readerDictionary.Values
+			foreach (var readerRecord in readerDictionary.Values
 				.Where(r => Address.IsEntryPointSimpleAddressValid(r.Address)))
 			{
-				var simpleDoorAddress = i.Address;
+				var simpleDoorAddress = readerRecord.Address;
 
-				var simpleDoorName = !string.IsNullOrWhiteSpace(i.Name) ? i.Name : $"Door {simpleDoorAddress:D3}";
+				var simpleDoorName = !string.IsNullOrWhiteSpace(readerRecord.Name) ? readerRecord.Name : $"Door {simpleDoorAddress:D3}";
 
 				var simpleDoor = DeviceFactory.CreateDeviceEntity(simpleDoorName, DeviceCategory.DoorSimple,
 					DeviceTypeId.DoorSimple.ToString(), simpleDoorAddress);
@@ -195,8 +195,8 @@ namespace Galbevex.Challenger.Converter.C4
 
 				// The simple reader takes the reader's own address as HardwareAddress, unlike the
 				// door-side numbering used for standard doors and lifts.
-				var simpleReader = DeviceFactory.CreateDeviceEntity(i.Name, DeviceCategory.ReaderSimple,
-					DeviceTypeId.ReaderSimple.ToString(), i.Address);
+				var simpleReader = DeviceFactory.CreateDeviceEntity(readerRecord.Name, DeviceCategory.ReaderSimple,
+					DeviceTypeId.ReaderSimple.ToString(), readerRecord.Address);
 				simpleDoor.LinkChild(simpleReader);
 				devices.Add(simpleReader);
 			}
@@ -251,9 +251,9 @@ namespace Galbevex.Challenger.Converter.C4
 			}
 
 			// Build Automation Zones
-			var areas = CreateAutomationZones(deviceNetwork);
-			panel.LinkChildren(areas.Values);
-			devices.AddRange(areas.Values);
+			var automationZones = CreateAutomationZones(deviceNetwork);
+			panel.LinkChildren(automationZones.Values);
+			devices.AddRange(automationZones.Values);
 
 			// Comm paths
 			var commPaths = CreateCommsPaths(deviceNetwork);
@@ -267,7 +267,7 @@ namespace Galbevex.Challenger.Converter.C4
 
 			// Maps each DGP address to its DGP device so that outputs and inputs can find their
 			// parent.
-			var dgpDictionary = dgpDevices.Select(x => x)
+			var dgpDictionary = dgpDevices
 				.ToDictionary(x => x.Key, x => x.Value.DgpDevice);
 			foreach (var relayDevice in CreateOutputs(deviceNetwork) ?? new List<DeviceData>())
 			{
@@ -326,9 +326,9 @@ namespace Galbevex.Challenger.Converter.C4
 				.ToDictionary(a => a.AreaGroup, a => a.Areas.Select(x => x.AreaNumber));
 
 			// Map local input zones and area groups
-			foreach (var z in inputs?.Join(deviceNetwork.Inputs ?? new List<InputModel>(),
+			foreach (var input in inputs?.Join(deviceNetwork.Inputs ?? new List<InputModel>(),
 				i => i.Properties["HardwareAddress"],
-				i => (object) i.Address,
+				i => i.Address,
 				(d, i) => new
 				{
 					Device = d,
@@ -341,20 +341,20 @@ namespace Galbevex.Challenger.Converter.C4
 				// against Address cast to object. The object keys compare with Equals, so they
 				// match only when both hold the same boxed type and value, which CreateInput keeps
 				// by copying Address unchanged. Inputs without an area type take part in no area.
-				if (z.AreaType == null)
+				if (input.AreaType == null)
 					continue;
-				switch ((InputModeType) z.AreaType)
+				switch ((InputModeType) input.AreaType)
 				{
 					case InputModeType.SetUnset:
 						// SetUnset treats AreaNumber as a single area; a number with no built area
 						// adds no link.
-						var areaNumber = z.AreaNumber;
+						var areaNumber = input.AreaNumber;
 						if (areaDictionary.TryGetValue(areaNumber, out var area))
 						{
 							// A link is a DeviceRef record parented to the area through ParentId
 							// and pointing at the input by Id. It is added to the flat list
 							// without LinkChild.
-							var link = CreateLink(area, z.Device);
+							var link = CreateLink(area, input.Device);
 							devices.Add(link);
 						}
 
@@ -363,12 +363,12 @@ namespace Galbevex.Challenger.Converter.C4
 						// AreaGroup treats AreaNumber as a group address and links the input to
 						// every member area that exists, so a group of areas 1, 2 and 9, where
 						// only 1 and 2 were built, yields two links.
-						var areaGroupNumber = z.AreaNumber;
+						var areaGroupNumber = input.AreaNumber;
 						if (areaGroupDictionary.TryGetValue(areaGroupNumber, out var groupOfAreas))
-							foreach (var x in groupOfAreas)
-								if (areaDictionary.TryGetValue(x, out var a))
+							foreach (var groupAreaNumber in groupOfAreas)
+								if (areaDictionary.TryGetValue(groupAreaNumber, out var groupArea))
 								{
-									var link = CreateLink(a, z.Device);
+									var link = CreateLink(groupArea, input.Device);
 
 									devices.Add(link);
 								}
@@ -491,7 +491,7 @@ namespace Galbevex.Challenger.Converter.C4
 				return $"{nameof(TimeZoneName)}.{result}";
 			}
 
-			var panel = new DeviceData
+			var busController = new DeviceData
 			{
 				Id = Guid.NewGuid().ToString(),
 				ParentId = string.Empty,
@@ -517,19 +517,19 @@ namespace Galbevex.Challenger.Converter.C4
 			// $Aes256EncryptionKey.
 			if (encryptionTypeValue == "EncryptionType.AES256")
 			{
-				panel.Properties["$Aes256EncryptionKey"] = deviceNetwork.Panel.Properties["EncryptionKey"];
+				busController.Properties["$Aes256EncryptionKey"] = deviceNetwork.Panel.Properties["EncryptionKey"];
 			}
 
-			panel.Properties["EncryptionType"] = encryptionTypeValue;
+			busController.Properties["EncryptionType"] = encryptionTypeValue;
             
-			return panel;
+			return busController;
 		}
 
 		private static DeviceData CreatePanel(DeviceNetwork deviceNetwork)
 		{
 			// Every setting except the name is fixed, and the tree version is stored as the JSON
 			// text of version 1.0.0.0.
-			var panel = new DeviceData
+			return new DeviceData
 			{
 				Id = Guid.NewGuid().ToString(),
 				ParentId = string.Empty,
@@ -545,8 +545,6 @@ namespace Galbevex.Challenger.Converter.C4
 						JsonConvert.SerializeObject(new Version(1, 0, 0, 0))
 				}
 			};
-
-			return panel;
 		}
 
 		private static IDictionary<int, DeviceData> CreateAutomationZones(DeviceNetwork deviceNetwork)
@@ -563,7 +561,7 @@ namespace Galbevex.Challenger.Converter.C4
 
 		private static DeviceData CreateAutomationZone(DeviceModel deviceModel)
 		{
-			var output = new DeviceData
+			return new DeviceData
 			{
 				Id = Guid.NewGuid().ToString(),
 				ParentId = string.Empty,
@@ -575,8 +573,6 @@ namespace Galbevex.Challenger.Converter.C4
 					["Name"] = deviceModel.Name
 				}
 			};
-
-			return output;
 		}
 
 		private static IDictionary<int, DeviceData> CreateCommsPaths(DeviceNetwork deviceNetwork)
@@ -596,7 +592,7 @@ namespace Galbevex.Challenger.Converter.C4
 
 		internal static DeviceData CreateCommPath(this DeviceModel deviceModel)
 		{
-			var output = new DeviceData
+			return new DeviceData
 			{
 				Id = Guid.NewGuid().ToString(),
 				ParentId = string.Empty,
@@ -608,8 +604,6 @@ namespace Galbevex.Challenger.Converter.C4
 					["Name"] = deviceModel.Name
 				}
 			};
-
-			return output;
 		}
 
 
@@ -625,7 +619,7 @@ namespace Galbevex.Challenger.Converter.C4
 
 		internal static DeviceData CreateCommDevice(this DeviceModel deviceModel)
 		{
-			var output = new DeviceData
+			return new DeviceData
 			{
 				Id = Guid.NewGuid().ToString(),
 				ParentId = string.Empty,
@@ -637,14 +631,12 @@ namespace Galbevex.Challenger.Converter.C4
 					["Name"] = deviceModel.Name
 				}
 			};
-
-			return output;
 		}
 
 		private static DeviceData CreateRas(this DeviceModel rasModel)
 		{
 			// Unnamed units are padded to two digits, so address 3 becomes "RAS 03".
-			var ras = new DeviceData
+			return new DeviceData
 			{
 				Id = Guid.NewGuid().ToString(),
 				ParentId = string.Empty,
@@ -658,8 +650,6 @@ namespace Galbevex.Challenger.Converter.C4
 						: $"RAS {rasModel.Address:D2}"
 				}
 			};
-
-			return ras;
 		}
 
 		private static IDictionary<int, DgpContext> CreateDgpDevices(DeviceNetwork deviceNetwork)
@@ -670,16 +660,15 @@ namespace Galbevex.Challenger.Converter.C4
 
 		private static IList<DeviceData> CreateInputs(DeviceNetwork deviceNetwork)
 		{
-			var inputModels = deviceNetwork.Inputs;
 			// Returns null, not an empty list, when the network has no input list.
-			return inputModels?
+			return deviceNetwork.Inputs?
 				.Select(CreateInput)
 				.ToList();
 		}
 
 		private static DeviceData CreateInput(this DeviceModel deviceModel)
 		{
-			var output = new DeviceData
+			return new DeviceData
 			{
 				Id = Guid.NewGuid().ToString(),
 				ParentId = string.Empty,
@@ -691,20 +680,18 @@ namespace Galbevex.Challenger.Converter.C4
 					["Name"] = deviceModel.Name
 				}
 			};
-			return output;
 		}
 
 		private static IList<DeviceData> CreateOutputs(DeviceNetwork deviceNetwork)
 		{
-			var outputModels = deviceNetwork.Outputs;
-			return outputModels?
+			return deviceNetwork.Outputs?
 				.Select(CreateOutput)
 				.ToList();
 		}
 
 		private static DeviceData CreateOutput(this DeviceModel deviceModel)
 		{
-			var output = new DeviceData
+			return new DeviceData
 			{
 				Id = Guid.NewGuid().ToString(),
 				ParentId = string.Empty,
@@ -716,18 +703,15 @@ namespace Galbevex.Challenger.Converter.C4
 					["Name"] = deviceModel.Name
 				}
 			};
-
-			return output;
 		}
 
 		private static IList<DeviceData> CreateFilmCameras(DeviceNetwork deviceNetwork)
 		{
-			var inputs = deviceNetwork.Inputs;
 			// Cameras come from the Type of inputs at addresses that
 			// Address.IsValidFilmCameraInput accepts. OfType<short> drops types that are null or
 			// not boxed shorts, Distinct makes one camera per type, and OfType<DeviceData> drops
 			// the nulls returned for unmapped types.
-			return inputs?
+			return deviceNetwork.Inputs?
 				.Where(i => Address.IsValidFilmCameraInput((ushort) i.Address))
 				.Select(i => i.Type)
 				.OfType<short>()
@@ -739,13 +723,11 @@ namespace Galbevex.Challenger.Converter.C4
 
 		private static DeviceData CreateFilmCamera(this short cameraType)
 		{
-			var categoryId = DeviceCategory.FilmCamera;
-
 			var device = new DeviceData
 			{
 				Id = Guid.NewGuid().ToString(),
 				ParentId = string.Empty,
-				CategoryId = categoryId,
+				CategoryId = DeviceCategory.FilmCamera,
 				Properties = new Dictionary<string, object>
 				{
 					["DeviceTypeId"] = DeviceTypeId.FilmCamera.ToString()
@@ -805,16 +787,15 @@ namespace Galbevex.Challenger.Converter.C4
 
 		private static IList<DeviceData> GetAreas(DeviceNetwork deviceNetwork)
 		{
-			var areas = deviceNetwork.Areas;
 			// Returns null when the network has no area list.
-			return areas?
+			return deviceNetwork.Areas?
 				.Select(CreateArea)
 				.ToList();
 		}
 
 		private static DeviceData CreateArea(AreaModel deviceModel)
 		{
-			var output = new DeviceData
+			return new DeviceData
 			{
 				Id = Guid.NewGuid().ToString(),
 				ParentId = string.Empty,
@@ -826,15 +807,13 @@ namespace Galbevex.Challenger.Converter.C4
 					["Name"] = deviceModel.Name
 				}
 			};
-
-			return output;
 		}
 
 		private static DeviceData CreateLink(DeviceData parentDevice, DeviceData childDevice)
 		{
 			// Unlike the other builders, this sets the parent directly from the area's Id instead
 			// of relying on LinkChild.
-			var device = new DeviceData
+			return new DeviceData
 			{
 				Id = Guid.NewGuid().ToString(),
 				ParentId = parentDevice.Id,
@@ -844,8 +823,6 @@ namespace Galbevex.Challenger.Converter.C4
 					["DeviceId"] = childDevice.Id
 				}
 			};
-
-			return device;
 		}
 
         /// <summary>

@@ -74,7 +74,7 @@ namespace Galbevex.Challenger.Converter.C4
                 DgpType.V8Door or DgpType.V10Door => CreateV8DoorController(dgpModel),
                 DgpType.V8Lift => CreateV8LiftController(dgpModel),
                 DgpType.AccessDoor or DgpType.AccessLift or DgpType.Access => CreateAccessController(dgpModel),
-                DgpType.DualWiegend => CreateDualWiegendDgp(dgpModel),
+                DgpType.DualWiegend => CreateDualWiegandDgp(dgpModel),
                 DgpType.Unknown => CreateUnknownDgp(dgpModel),
                 _ =>
                     CreateStandardDgp(dgpModel),
@@ -307,7 +307,7 @@ namespace Galbevex.Challenger.Converter.C4
                 Floors = floorSet,
             };
 
-            if (!((IDictionary<string, object>)dgpModel.Model.Properties).TryGetValue("ControllerMode", out var controllerModeObject))
+            if (!dgpModel.Model.Properties.TryGetValue("ControllerMode", out var controllerModeObject))
             {
                 return context;
             }
@@ -363,7 +363,7 @@ namespace Galbevex.Challenger.Converter.C4
             // JsonSerializedRegions. Add throws if the properties already hold that key.
             string serializedRegions = JsonConvert.SerializeObject(dgpModel.Regions);
 
-            ((IDictionary<string, object>)dgpDevice.Properties).Add("JsonSerializedRegions", serializedRegions);
+            dgpDevice.Properties.Add("JsonSerializedRegions", serializedRegions);
 
             // Lifts are selected by their key in the network's Lifts map, but their entry point
             // key is taken later from the lift device's HardwareAddress property.
@@ -373,7 +373,7 @@ namespace Galbevex.Challenger.Converter.C4
 
             // ToList runs the projection for every owned lift before the loop body links any of
             // them.
-            foreach (var l in liftModels.Select(l =>
+            foreach (var (liftDevice, relayFloorMemberships, liftReaders) in liftModels.Select(l =>
             {
                 var lift = DeviceFactory.CreateDeviceEntity(l.Name, C4.DeviceCategory.LiftSmartV10, C4.DeviceTypeId.LiftSmartV10.ToString(), l.Address);
 
@@ -408,15 +408,9 @@ namespace Galbevex.Challenger.Converter.C4
                 return (lift, relayFloorMemberships, liftReaders);
             }).ToList())
             {
-                var liftDevice = l.lift;
-
-                var relayFloorMemberships = l.relayFloorMemberships;
-
-                var liftReaders = l.liftReaders;
-
                 // HardwareAddress must hold a boxed int. A repeated address, including one shared
                 // by a lift and a door of this controller, makes Add throw.
-                entryPoints.Add((int)((IDictionary<string, object>)liftDevice.Properties)["HardwareAddress"], liftDevice);
+                entryPoints.Add((int)liftDevice.Properties["HardwareAddress"], liftDevice);
                 dgpDevice.LinkChild(liftDevice);
                 devices.Add(liftDevice);
                 liftDevice.LinkChildren(relayFloorMemberships.Values);
@@ -432,7 +426,7 @@ namespace Galbevex.Challenger.Converter.C4
                 .Where(d => IsDirectlyOwned(d.Key))
                 .Select(d => d.Value);
 
-            foreach (var d in doorModels.Select(d =>
+            foreach (var (doorDevice, doorChildren) in doorModels.Select(d =>
             {
                 var door = DeviceFactory.CreateDeviceEntity(d.Name, C4.DeviceCategory.DoorSmartV10, C4.DeviceTypeId.DoorSmartV10.ToString(), d.Address);
 
@@ -525,13 +519,9 @@ namespace Galbevex.Challenger.Converter.C4
                 return (door, doorChildren);
             }).ToList())
             {
-                var doorDevice = d.door;
-
-                var doorChildren = d.doorChildren;
-
                 // HardwareAddress must hold a boxed int, and Add throws on an address already used
                 // by a lift or by another door.
-                entryPoints.Add((int)((IDictionary<string, object>)doorDevice.Properties)["HardwareAddress"], doorDevice);
+                entryPoints.Add((int)doorDevice.Properties["HardwareAddress"], doorDevice);
                 doorDevice.LinkChildren(doorChildren);
                 dgpDevice.LinkChild(doorDevice);
                 devices.Add(doorDevice);
@@ -539,11 +529,7 @@ namespace Galbevex.Challenger.Converter.C4
             }
 
             // Every sub-RAS becomes a RasV10 child; this list is not filtered.
-            var rasDevices = dgpModel.Model.SubRas.Select(r =>
-            {
-                var ras = DeviceFactory.CreateDeviceEntity(r.Name, C4.DeviceCategory.RasV10, C4.DeviceTypeId.RasV10.ToString(), r.Address);
-                return ras;
-            }).ToList();
+            var rasDevices = dgpModel.Model.SubRas.Select(r => DeviceFactory.CreateDeviceEntity(r.Name, C4.DeviceCategory.RasV10, C4.DeviceTypeId.RasV10.ToString(), r.Address)).ToList();
 
             dgpDevice.LinkChildren(rasDevices);
             devices.AddRange(rasDevices);
@@ -583,16 +569,14 @@ namespace Galbevex.Challenger.Converter.C4
         /// <summary>
         /// Produces a context holding only the panel device, with no children and no entry points.
         /// </summary>
-        private static DgpContext CreateDualWiegendDgp(DgpIntermediateModel dgpModel)
+        private static DgpContext CreateDualWiegandDgp(DgpIntermediateModel dgpModel)
         {
             var dgpDevice = DeviceFactory.CreateDeviceEntity(dgpModel.Name, C4.DeviceCategory.DualWiegandIfPanel, C4.DeviceTypeId.DualWiegandIfPanel.ToString(), dgpModel.Address);
-            var context = new DgpContext(dgpDevice)
+            return new DgpContext(dgpDevice)
             {
                 Address = dgpModel.Address,
                 Devices = new List<C4.DeviceData> { dgpDevice },
             };
-
-            return context;
         }
 
         /// <summary>
@@ -602,13 +586,11 @@ namespace Galbevex.Challenger.Converter.C4
         private static DgpContext CreateUnknownDgp(DgpIntermediateModel dgpModel)
         {
             var dgpDevice = DeviceFactory.CreateDeviceEntity(dgpModel.Name, C4.DeviceCategory.UnknownDgp, C4.DeviceTypeId.UnknownDgp.ToString(), dgpModel.Address);
-            var context = new DgpContext(dgpDevice)
+            return new DgpContext(dgpDevice)
             {
                 Address = dgpModel.Address,
                 Devices = new List<C4.DeviceData> { dgpDevice },
             };
-
-            return context;
         }
 
         /// <summary>
@@ -618,13 +600,11 @@ namespace Galbevex.Challenger.Converter.C4
         private static DgpContext CreateStandardDgp(DgpIntermediateModel dgpModel)
         {
             var dgpDevice = DeviceFactory.CreateDeviceEntity(dgpModel.Name, C4.DeviceCategory.StandardDgpPanel, C4.DeviceTypeId.StandardDgpPanel.ToString(), dgpModel.Address);
-            var context = new DgpContext(dgpDevice)
+            return new DgpContext(dgpDevice)
             {
                 Address = dgpModel.Address,
                 Devices = new List<C4.DeviceData> { dgpDevice },
             };
-
-            return context;
         }
 
         /// <summary>
@@ -643,7 +623,7 @@ namespace Galbevex.Challenger.Converter.C4
             {
                 if (!string.IsNullOrWhiteSpace(propertyName))
                 {
-                    if (((IDictionary<string, object>)Model.Properties).TryGetValue(propertyName, out object propertyValue))
+                    if (Model.Properties.TryGetValue(propertyName, out object propertyValue))
                     {
                         return propertyValue;
                     }

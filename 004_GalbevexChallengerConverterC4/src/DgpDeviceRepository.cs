@@ -65,7 +65,7 @@ internal static class DgpDeviceRepository
 
     internal static string GetDeviceTypeId(DgpType dgpType)
     {
-        return DgpDeviceInfoRepo.TryGetValue(dgpType, out var v) ? v.DeviceTypeId : DeviceTypeId.StandardDgpPanel.ToString();
+        return DgpDeviceInfoRepo.TryGetValue(dgpType, out var deviceInfo) ? deviceInfo.DeviceTypeId : DeviceTypeId.StandardDgpPanel.ToString();
     }
 
 }

@@ -18,7 +18,7 @@ public static class ImportExtensions
         var panelContextOut = new PanelContext
         {
             PanelAddress = panelContextIn.Devices.Panel.Address,
-            Calendars = panelContextIn.Calendars.Where(c => c.IsHard()).CleanUp().ToDictionary(x => (int)x.Address),
+            Calendars = panelContextIn.Calendars.Where(c => c.IsHard()).CleanUp().ToDictionary(x => x.Address),
             Doors = treeContainer.EntryPoints,
             Floors = treeContainer.Floors,
             Areas = treeContainer.Areas,

@@ -30,15 +30,15 @@ namespace Galbevex.Challenger.Converter.C4.Extensions
             if (calendarModel.TimeIntervals.Count == 0)
                 yield return ToCalendarDataCore(calendarModel);
 
-            foreach (var t in calendarModel.TimeIntervals.FilterValid())
+            foreach (var timeInterval in calendarModel.TimeIntervals.FilterValid())
             {
-                var c = ToCalendarDataCore(calendarModel);
+                var calendarData = ToCalendarDataCore(calendarModel);
                 // Times use a 24-hour clock with no leading zero on the hour, for example 8:05:00
                 // or 17:30:00.
-                c.Properties.Add("Days", t.ToDays());
-                c.Properties.Add("From", t.From.ToString("H:mm:ss"));
-                c.Properties.Add("To", t.To.ToString("H:mm:ss"));
-                yield return c;
+                calendarData.Properties.Add("Days", timeInterval.ToDays());
+                calendarData.Properties.Add("From", timeInterval.From.ToString("H:mm:ss"));
+                calendarData.Properties.Add("To", timeInterval.To.ToString("H:mm:ss"));
+                yield return calendarData;
             }
         }
 

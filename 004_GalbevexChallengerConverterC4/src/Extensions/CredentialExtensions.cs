@@ -32,7 +32,6 @@ namespace Galbevex.Challenger.Converter.C4.Extensions
             if (holder == null)
                 return holder;
 
-            var user = holder.Holder;
             return holder;
         }
 

@@ -28,9 +28,7 @@ namespace Galbevex.Challenger.Converter.C4.Extensions
                         ? UserAccessType.HighSecurityUser
                         : userModel.CardOnly
                             ? UserAccessType.CardOnly
-                            : userModel.CardOnly
-                                ? UserAccessType.CardOnly
-                                : UserAccessType.Normal;
+                            : UserAccessType.Normal;
                 case UserType.Access_All:
                     return UserAccessType.TwoCards;
                 case UserType.Dual_Authorisation:

@@ -41,7 +41,7 @@ namespace Galbevex.Challenger.Converter.C4.Intermediate
         /// is null.
         /// </summary>
         public int? GetDoorGroup(long challengerId) =>
-            _userModel.DoorGroups.TryGetValue(challengerId, out var group) ? @group?.Address : null;
+            _userModel.DoorGroups.TryGetValue(challengerId, out var group) ? group?.Address : null;
 
         public int? GetFloorGroup(long challengerId) =>
             _userModel.FloorGroups.TryGetValue(challengerId, out var group) ? group?.Address : null;

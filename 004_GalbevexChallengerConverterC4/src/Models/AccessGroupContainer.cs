@@ -14,13 +14,13 @@ internal class AccessGroupContainer : AccessLevelContainer
     internal override void AssignUser(UserRecord userRecord)
     {
         var key = new UserKey(userRecord.UserAccessType, userRecord.Privileged);
-        if (!Variants.TryGetValue(key, out var record))
+        if (!Variants.TryGetValue(key, out var variant))
         {
-            record = new AccessLevelVariant();
-            Variants.Add(key, record);
+            variant = new AccessLevelVariant();
+            Variants.Add(key, variant);
         }
 
-        record.PersonIds.Add(userRecord.C4Model.Id);
+        variant.PersonIds.Add(userRecord.C4Model.Id);
     }
 
     internal override IEnumerable<AccessLevelData> GenerateC4Models()
@@ -29,7 +29,7 @@ internal class AccessGroupContainer : AccessLevelContainer
         {
             foreach (var (subLevel, index) in SubAccessLevels.Where(al => al.DeviceIds.Any()).Select((v, i) => (v, i)))
             {
-                var model = new AccessLevelData
+                yield return new AccessLevelData
                 {
                     Id = Guid.NewGuid().ToString(),
                     PersonIds = variant.PersonIds,
@@ -37,7 +37,6 @@ internal class AccessGroupContainer : AccessLevelContainer
                     CalendarIds = GenerateAndRegisterC4Models(subLevel.CalendarModels).Select(x => x.Id).ToList(),
                     Properties = GenerateProperties(index, key)
                 };
-                yield return model;
             }
         }
     }

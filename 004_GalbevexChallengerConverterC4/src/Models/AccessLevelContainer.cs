@@ -101,7 +101,7 @@ namespace Galbevex.Challenger.Converter.C4.Models
         /// <summary>
         /// D3 pads the address to three digits, so address 7 shows as 007.
         /// </summary>
-        private string DebuggerDisplay => string.Format($"{GetType().Name}: {Address:D3}-{Name}");
+        private string DebuggerDisplay => $"{GetType().Name}: {Address:D3}-{Name}";
         #endregion
     }
 }

@@ -84,54 +84,44 @@ namespace Galbevex.Challenger.Converter.C4.Models
             // Deferred: nothing is generated until the result is enumerated, and then in door,
             // floor, alarm order. Each enumeration calls GenerateC4Models on every container
             // again.
-            var accessLevels = (new[]
+            return (new[]
                 {
                     GetDoorAccessLevels(),
                     GetFloorAccessLevels(),
                     GetAlarmAccessLevels(),
                 })
                 .SelectMany(x => x);
-
-            return accessLevels;
         }
 
         private IEnumerable<AccessLevelData> GetDoorAccessLevels()
         {
-            var doorAccessLevelData = DoorGroups.Values
+            return DoorGroups.Values
                 .SelectMany(groupContainer => groupContainer.GenerateC4Models());
-
-            return doorAccessLevelData;
         }
 
         private IEnumerable<AccessLevelData> GetFloorAccessLevels()
         {
-            var floorAccessLevelData = FloorGroups.Values
+            return FloorGroups.Values
                 .SelectMany(groupContainer => groupContainer.GenerateC4Models());
-
-            return floorAccessLevelData;
         }
 
         private IEnumerable<AccessLevelData> GetAlarmAccessLevels()
         {
-            var alarmAccessLevelData = AlarmGroups.Values
+            return AlarmGroups.Values
                 .SelectMany(groupContainer => groupContainer.GenerateC4Models());
-
-            return alarmAccessLevelData;
         }
 
         public IEnumerable<CalendarData> GetAllCalendars()
         {
             // Also deferred; each container's calendar list is read only when this sequence is
             // enumerated, so it shows what was registered up to that moment.
-            var allCalendars = (new[]
+            return (new[]
                 {
                     DoorGroups.Values.SelectMany(x => x.GetC4Calendars()),
                     FloorGroups.Values.SelectMany(x => x.GetC4Calendars()),
                     AlarmGroups.Values.SelectMany(x => x.GetC4Calendars()),
                 })
                 .SelectMany(x => x);
-
-            return allCalendars;
         }
 
         public static AccessLevelRepository Create(Galbevex.Challenger.Models.PanelContext panelContextIn, IPanelContext panelContextOut)

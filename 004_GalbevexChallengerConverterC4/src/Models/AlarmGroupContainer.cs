@@ -72,7 +72,7 @@ namespace Galbevex.Challenger.Converter.C4.Models
                 {
                     // PersonIds is given the variant's own list, not a copy, so every access level
                     // made for one variant holds the same list instance.
-                    var accessLevelData = new AccessLevelData
+                    yield return new AccessLevelData
                     {
                         Id = Guid.NewGuid().ToString(),
                         PersonIds = variant.PersonIds,
@@ -82,8 +82,6 @@ namespace Galbevex.Challenger.Converter.C4.Models
                             .ToList(),
                         Properties = GenerateProperties(GenerateName(index, userKey), AlarmGroupModel, userKey)
                     };
-
-                    yield return accessLevelData;
                 }
             }
         }

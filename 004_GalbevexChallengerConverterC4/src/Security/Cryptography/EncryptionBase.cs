@@ -108,16 +108,16 @@ public abstract class EncryptionBase : IEncryption
     protected virtual (byte[]?, byte[]?) EncryptDataRaw(byte[] plainText, int offset, int count, string key)
     {
         byte[]? encryptBytes = null;
-        byte[]? pIv = null;
+        byte[]? iv = null;
         using var encryptor = CreateAlgorithm();
-        var pIDestArray = ConvertEncryptionKeyToByteArray(key);
+        var keyBytes = ConvertEncryptionKeyToByteArray(key);
         encryptor.Padding = PaddingMode;
         encryptor.KeySize = KeySizeValue;
-        pIv = encryptor.IV;
-        var ictrans = encryptor.CreateEncryptor(pIDestArray, pIv);
+        iv = encryptor.IV;
+        var cryptoTransform = encryptor.CreateEncryptor(keyBytes, iv);
         using (var memoryStream = new MemoryStream())
         {
-            using (var cryptoStream = new CryptoStream(memoryStream, ictrans, CryptoStreamMode.Write))
+            using (var cryptoStream = new CryptoStream(memoryStream, cryptoTransform, CryptoStreamMode.Write))
             {
                 cryptoStream.Write(plainText, offset, count);
             }
@@ -125,7 +125,7 @@ public abstract class EncryptionBase : IEncryption
             encryptBytes = memoryStream.ToArray();
         }
 
-        return (encryptBytes, pIv);
+        return (encryptBytes, iv);
     }
 
     /// <summary>
@@ -141,14 +141,14 @@ public abstract class EncryptionBase : IEncryption
     {
         byte[]? encryptBytes = null;
         using var encryptor = CreateAlgorithm();
-        var pIDestArray = ConvertEncryptionKeyToByteArray(key);
+        var keyBytes = ConvertEncryptionKeyToByteArray(key);
         encryptor.Padding = PaddingMode;
         encryptor.KeySize = KeySizeValue;
         encryptor.IV = iv;
-        var ictrans = encryptor.CreateEncryptor(pIDestArray, encryptor.IV);
+        var cryptoTransform = encryptor.CreateEncryptor(keyBytes, encryptor.IV);
         using (var memoryStream = new MemoryStream())
         {
-            using (var cryptoStream = new CryptoStream(memoryStream, ictrans, CryptoStreamMode.Write))
+            using (var cryptoStream = new CryptoStream(memoryStream, cryptoTransform, CryptoStreamMode.Write))
             {
                 cryptoStream.Write(plainText, offset, count);
             }
@@ -175,13 +175,13 @@ public abstract class EncryptionBase : IEncryption
             throw new ArgumentException("Incorrect IV length.", nameof(iv));
         byte[]? decryptBytes = null;
         using var decryptor = CreateAlgorithm();
-        var pIDestArray = ConvertEncryptionKeyToByteArray(key);
+        var keyBytes = ConvertEncryptionKeyToByteArray(key);
         decryptor.Padding = PaddingMode;
         decryptor.KeySize = KeySizeValue;
-        var ictrans = decryptor.CreateDecryptor(pIDestArray, iv);
+        var cryptoTransform = decryptor.CreateDecryptor(keyBytes, iv);
         using (var memoryStream = new MemoryStream())
         {
-            using (var cryptoStream = new CryptoStream(memoryStream, ictrans, CryptoStreamMode.Write))
+            using (var cryptoStream = new CryptoStream(memoryStream, cryptoTransform, CryptoStreamMode.Write))
             {
                 cryptoStream.Write(cipherText, offset, count);
             }
