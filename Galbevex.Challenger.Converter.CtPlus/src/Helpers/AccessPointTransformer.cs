@@ -284,7 +284,7 @@ namespace Galbevex.Challenger.Converter.CtPlus.Helpers
         #region Lift Helpers
 
         /// <summary>
-        /// Only LiftCar produces input mappings, from entries with maptype 0, marked Fixed. Other
+        /// Only LiftCar produces input mappings, from entries with MapType 0, marked Fixed. Other
         /// door types get an empty list, but a LiftCar with no Lift or no mappings gets null.
         /// </summary>
         internal static IList<FloorMapping> CreateInputMappings(DoorType doorType, CtPlus.Lift lift, CtPlus.StandardLift standardLift)
@@ -299,7 +299,7 @@ namespace Galbevex.Challenger.Converter.CtPlus.Helpers
              : new List<FloorMapping>();
 
         /// <summary>
-        /// With maptypes 0, 1 and 2 on a LiftCar, the 1 becomes a Disable relay mapping, the 0 is
+        /// With MapTypes 0, 1 and 2 on a LiftCar, the 1 becomes a Disable relay mapping, the 0 is
         /// an input, and the 2 appears in neither list. A standard lift maps all its entries
         /// without filtering. A missing source returns null.
         /// </summary>
