@@ -18,25 +18,16 @@ namespace Galbevex.C4.Exporter
         private string convertedOutput;
         public static string Convert(string jsonString)
         {
-            try
+            // A string naming an existing file is read as a path; any other string is parsed as
+            // the JSON text itself. A failure is thrown on to the caller.
+            if (File.Exists(jsonString))
             {
-                // A string naming an existing file is read as a path; any other string is parsed
-                // as the JSON text itself.
-                if (File.Exists(jsonString))
-                {
-                    return ConvertFromPath(jsonString);
-                }
-
-                using (var textReader = new StringReader(jsonString))
-                {
-                    return Convert(textReader);
-                }
+                return ConvertFromPath(jsonString);
             }
-            catch (Exception)
+
+            using (var textReader = new StringReader(jsonString))
             {
-                // A failure is thrown on to the caller, so the return value only ever carries
-                // converted output.
-                throw;
+                return Convert(textReader);
             }
         }
 

@@ -326,7 +326,7 @@ namespace Galbevex.Challenger.Converter.C4
 				.ToDictionary(a => a.AreaGroup, a => a.Areas.Select(x => x.AreaNumber));
 
 			// Map local input zones and area groups
-			foreach (var input in inputs?.Join(deviceNetwork.Inputs ?? new List<InputModel>(),
+			foreach (var input in inputs.Join(deviceNetwork.Inputs ?? new List<InputModel>(),
 				i => i.Properties["HardwareAddress"],
 				i => i.Address,
 				(d, i) => new
@@ -338,7 +338,7 @@ namespace Galbevex.Challenger.Converter.C4
 				}))
 			{
 				// Each item pairs an input device with its source model by joining HardwareAddress
-				// against Address cast to object. The object keys compare with Equals, so they
+				// against Address boxed as object. The object keys compare with Equals, so they
 				// match only when both hold the same boxed type and value, which CreateInput keeps
 				// by copying Address unchanged. Inputs without an area type take part in no area.
 				if (input.AreaType == null)
